@@ -311,7 +311,7 @@ namespace OFMapp
 
         private void monFileDeleteFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string bkupDir = _bkupDir;
+            string bkupDir = _bkupPath;
             string yna = MetroFramework.MetroMessageBox.Show(this, "This will stop the monitoring of the file(s) and delete all backups.", "Warning!", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning).ToString();
             if (yna == "Cancel") return;
 

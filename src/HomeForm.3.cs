@@ -395,7 +395,42 @@ namespace OFMapp
 
         private void recallFolderButton_Click(object sender, EventArgs e)
         {
-        	
+            string res1 = MetroMessageBox.Show(this, "This will recall the newest backup of every monitored file in the selected folder.", "Oops! File Manager", MessageBoxButtons.OKCancel, MessageBoxIcon.Question).ToString();
+            if (res1 == "Cancel") { return; }
+            string failedFiles = string.Empty;
+            int recalled = 0;
+            DateTime now = DateTime.Now;
+            foreach (DataRow dr in tblMonitoredFilesTableAdapter.GetDataByFilePath(recallFolderComboBox.Text.ToString() + "%").Rows)
+            {
+                int fileID = Convert.ToInt32(dr["FileID"].ToString());
+                int bkupID = 0;
+                try
+                {
+                    // Backups come ordered by the file's modified date, so the last one is the newest.
+                    OFMdbDataSet.tblFileBackupDataTable bdt = tblFileBackupTableAdapter.GetDataByFileID(fileID);
+                    if (bdt.Count == 0) { continue; }
+                    bkupID = Convert.ToInt32(bdt.Rows[bdt.Count - 1]["BackupID"].ToString());
+                    string bkupName = bdt.Rows[bdt.Count - 1]["BkupName"].ToString();
+                    if (decompressFile(new FileInfo(_bkupPath + bkupName))) { bkupName = bkupName.Replace(".gz", ""); }
+                    string orgFileName = dr["FileName"].ToString();
+                    string orgBaseName = dr["BaseName"].ToString();
+                    string orgDir = dr["FilePath"].ToString().Substring(0, dr["FilePath"].ToString().Length - orgFileName.Length);
+                    Directory.CreateDirectory(orgDir);
+                    File.Copy(_bkupPath + bkupName, orgDir + orgBaseName + " (Recalled_on_" + now.Month + now.Day + now.Year + "_" + now.Hour + now.Minute + "_" + now.Second.ToString("00") + ")" + orgFileName.Substring(orgBaseName.Length));
+                    logit(bkupID, fileID, string.Empty, "recall successfull", string.Empty, string.Empty);
+                    recalled++;
+                }
+                catch (Exception ex)
+                {
+                    logit(bkupID, fileID, ex.Message.ToString(), string.Empty, string.Empty, "recall a folder");
+                    failedFiles = failedFiles + dr["FileName"].ToString() + Environment.NewLine;
+                }
+            }
+            if (failedFiles.Length > 0)
+            {
+                MetroMessageBox.Show(this, "These files could not be recalled:" + Environment.NewLine + failedFiles + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+            MetroMessageBox.Show(this, recalled.ToString("N0") + " file(s) recalled.", "Success!", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         #endregion
 
@@ -528,9 +563,7 @@ namespace OFMapp
 
                         _allMonitoredFilesCount = tblMonitoredFilesTableAdapter.GetData().Count;
 
-                        // The comparison is strict: a current count equal to the limit still
-                        // passes.
-                        if (_allMonitoredFilesCount > _backupFileLimit)
+                        if (_allMonitoredFilesCount >= _backupFileLimit)
                         {
                             MetroMessageBox.Show(this, "Having more than " + _backupFileLimit + " files monitored is not allowed for this version of Oops! File Manager"  + Environment.NewLine + fileOrDirPath, "Cannot Store File", MessageBoxButtons.OK);
                             res = false;
@@ -571,7 +604,7 @@ namespace OFMapp
 
                             _allMonitoredFilesCount = tblMonitoredFilesTableAdapter.GetData().Count;
 
-                            if (_allMonitoredFilesCount > _backupFileLimit)
+                            if (_allMonitoredFilesCount >= _backupFileLimit)
                             {
                                 MetroMessageBox.Show(this, "Having more than " + _backupFileLimit + " files monitored is not allowed for this version of Oops! File Manager" + Environment.NewLine + fileOrDirPath, "Cannot Store File", MessageBoxButtons.OK);
                                 res = false;

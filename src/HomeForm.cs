@@ -42,6 +42,18 @@ namespace OFMapp
         private object _gotoLogs = "View Logs";
         private object _gotoSchTask = "Schedual Oops! File Manager";
         private object _gotoViewMonFiles = "View Monitored Files";
+        private string _workDir = string.Empty;
+        private string _bkupDir = string.Empty;
+        private string _bkupPath = string.Empty;
+        private string _filePath = string.Empty;
+        private string _fileName = string.Empty;
+        private string _fileCRC = string.Empty;
+        private DateTime _fileLastModDT;
+        private int _allMonitoredFilesCount = 0;
+        private OFMdbDataSet.tblMonitoredFilesDataTable _allMonitoredFiles = null;
+        private OFMdbDataSet.tblLogDataTable _allLogs = null;
+        private int _recallFileID = 0;
+        private bool _fromViewFilesPannel = false;
         //***** Class Level Vars *****\\
 
         public HomeForm()
