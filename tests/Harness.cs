@@ -33,7 +33,7 @@ namespace OFMapp.Tests
             using (SqliteCommand command = connection.CreateCommand())
             {
                 connection.Open();
-                command.CommandText = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "OFMdb.sql");
+                command.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OFMdb.sql"));
                 command.ExecuteNonQuery();
             }
 
@@ -54,6 +54,9 @@ namespace OFMapp.Tests
             }
 
             RemoveTask();
+
+            // Program.Main and the report's thread each add the program's handler: one test's must not answer the next one's error.
+            typeof(Application).GetField("ThreadException", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             Environment.CurrentDirectory = Path.GetTempPath();
             Directory.Delete(this.Work, true);
         }
@@ -97,7 +100,7 @@ namespace OFMapp.Tests
         }
 
         /// <summary>Runs a handler of the form with the user's answers to the dialogs it opens.</summary>
-        protected void Click(HomeForm form, string handler, params object[] answers)
+        protected void Click(Form form, string handler, params object[] answers)
         {
             this.Answer(answers);
             Call(form, handler, form, EventArgs.Empty);
@@ -158,6 +161,35 @@ namespace OFMapp.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// Starts the program as Program.Main does, on this thread, and runs a step on its main window
+        /// at each tick of a timer until the step returns true; the step closes the window.
+        /// </summary>
+        protected void RunMain(Func<HomeForm, bool> step)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            HomeForm home = null;
+            timer.Tick += delegate
+            {
+                home = home ?? Application.OpenForms.OfType<HomeForm>().FirstOrDefault(f => f.Visible);
+                if (home != null)
+                {
+                    // Mono runs a tick while holding its display lock, which another thread's window needs.
+                    timer.Stop();
+                    home.BeginInvoke(new Action(() =>
+                    {
+                        if (!step(home))
+                        {
+                            timer.Start();
+                        }
+                    }));
+                }
+            };
+            timer.Start();
+            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            timer.Dispose();
+        }
+
         /// <summary>Clicks the menu item with this text, as the user does.</summary>
         protected void Menu(HomeForm form, string text, params object[] answers)
         {
@@ -180,7 +212,7 @@ namespace OFMapp.Tests
             this.Click(form, "monFileSavebutton_Click", DialogResult.No);
         }
 
-        /// <summary>Waits, pumping messages, until a condition holds.</summary>
+        /// <summary>Waits for a form of another thread: not pumping, since Mono's drawing is not safe on two threads at once.</summary>
         protected static T WaitFor<T>(Func<T> value) where T : class
         {
             for (int i = 0; i < 200; i++)
@@ -191,7 +223,6 @@ namespace OFMapp.Tests
                     return result;
                 }
 
-                Application.DoEvents();
                 Thread.Sleep(50);
             }
 

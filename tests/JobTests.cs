@@ -23,12 +23,13 @@ namespace OFMapp.Tests
         [Fact]
         public void Start_SeedsTheSettingsOnAFirstRunAndReadsThemOnTheNext()
         {
-            Thread main = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
-            main.Start();
-            HomeForm home = WaitFor(() => Application.OpenForms["HomeForm"] as HomeForm);
-            string title = (string)home.Invoke(new Func<string>(() => home.Text));
-            home.Invoke(new Action(home.Close));
-            main.Join();
+            string title = null;
+            this.RunMain(home =>
+            {
+                title = home.Text;
+                home.Close();
+                return true;
+            });
 
             Assert.Equal("Oops! File Manager *FREE EDITION*", title);
             Assert.Equal(4, new tblAppSettingsTableAdapter().GetData().Count);
@@ -289,7 +290,7 @@ namespace OFMapp.Tests
                 Assert.StartsWith("Oops! File Manager fe", details);
 
                 report.Invoke(new Action(() => this.Click(report, "sendErrorInfobutton_Click", DialogResult.OK)));
-                Assert.True(report.Visible);
+                Assert.True((bool)report.Invoke(new Func<bool>(() => report.Visible)));
                 report.Invoke(new Action(() =>
                 {
                     Get<TextBox>(report, "errorMsgTextBox").Text = "The grid is empty";
@@ -309,22 +310,42 @@ namespace OFMapp.Tests
         [Fact]
         public void UnhandledError_AnsweredYesOpensTheReportHoldingIt()
         {
-            Thread main = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
-            main.Start();
-            HomeForm home = WaitFor(() => Application.OpenForms["HomeForm"] as HomeForm);
-            home.BeginInvoke(new Action(() =>
+            Program.ShownError = null;
+            bool thrown = false;
+            string text = null;
+            this.RunMain(home =>
             {
-                this.Answer(DialogResult.Yes);
-                throw new InvalidOperationException("grid broke");
-            }));
+                if (!thrown)
+                {
+                    thrown = true;
+                    this.Answer(DialogResult.Yes);
+                    home.Paint += delegate
+                    {
+                        if (home.Tag == null)
+                        {
+                            home.Tag = "thrown";
+                            throw new InvalidOperationException("grid broke");
+                        }
+                    };
+                    home.Invalidate();
+                    return false;
+                }
 
-            ReportErrorForm report = WaitFor(() => Application.OpenForms["ReportErrorForm"] as ReportErrorForm);
-            string text = (string)report.Invoke(new Func<string>(() => Get<TextBox>(report, "errorMsgTextBox").Text));
-            report.Invoke(new Action(report.Close));
-            home.Invoke(new Action(home.Close));
-            main.Join();
+                if (Program.ShownError == null)
+                {
+                    return false;
+                }
+
+                ReportErrorForm report = WaitFor(() => Application.OpenForms["ReportErrorForm"] as ReportErrorForm);
+                text = (string)report.Invoke(new Func<string>(() => Get<TextBox>(report, "errorMsgTextBox").Text));
+                report.Invoke(new Action(report.Close));
+                WaitFor(() => Application.OpenForms["ReportErrorForm"] == null ? text : null);
+                home.Close();
+                return true;
+            });
+
             Assert.StartsWith("System.InvalidOperationException: grid broke", text);
-            Assert.Contains("Fatail Error Occurred: An application level error occurred.", this.Shown.Single());
+            Assert.Contains(this.Shown, m => m.StartsWith("Fatail Error Occurred: An application level error occurred."));
         }
 
         [Fact]
