@@ -1,0 +1,139 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32.TaskScheduler;
+using OFMapp.OFMdbDataSetTableAdapters;
+using Xunit;
+
+namespace OFMapp.Tests
+{
+    /// <summary>
+    /// The rules, branches and error paths that the jobs rest on.
+    /// </summary>
+    public class RuleTests : HomeFormTest
+    {
+        [Fact]
+        public void CanCopy_FreeAndStandardEditionsRefuseNetworkPathsLargeFilesAndFilesPastTheCount()
+        {
+            HomeForm free = this.Open();
+            HomeForm standard = this.Open("se");
+            HomeForm professional = this.Open("pe");
+            string small = NewFile(this.Work + "small.txt", 10);
+            string over = NewFile(this.Work + "over.txt", 5000001);
+            this.Answer();
+
+            Assert.False((bool)Call(free, "canCopy", @"\\server\share\a.txt"));
+            Assert.False((bool)Call(standard, "canCopy", @"\\server\share\a.txt"));
+            Assert.True((bool)Call(professional, "canCopy", @"\\server\share\a.txt"));
+            Assert.False((bool)Call(free, "canCopy", over));
+            Assert.True((bool)Call(free, "canCopy", NewFile(this.Work + "limit.txt", 5000000)));
+            Assert.True((bool)Call(standard, "canCopy", over));
+
+            tblMonitoredFilesTableAdapter files = new tblMonitoredFilesTableAdapter();
+            for (int i = 1; i < 25; i++)
+            {
+                files.Insert(i, "f.txt", this.Work + "f.txt", "f");
+            }
+
+            Assert.True((bool)Call(free, "canCopy", small));
+            files.Insert(25, "f.txt", this.Work + "f.txt", "f");
+            Assert.False((bool)Call(free, "canCopy", small));
+            Assert.Contains("Cannot Store File: Having more than 25 files monitored is not allowed for this version of Oops! File Manager" + Environment.NewLine + small, this.Shown);
+        }
+
+        [Fact]
+        public void Backup_IsGzippedInProfessionalAboveFifteenMillionBytesAndUnpackedOnRecall()
+        {
+            HomeForm home = this.Open("pe");
+            string big = NewFile(this.Work + "docs/big.bin", 15000001);
+            this.Monitor(home, NewFile(this.Work + "docs/limit.bin", 15000000));
+            this.Monitor(home, big);
+
+            string[] names = new tblFileBackupTableAdapter().GetData().Rows.Cast<DataRow>().Select(r => (string)r["BkupName"]).ToArray();
+            Assert.EndsWith(".ofmbk", names[0]);
+            Assert.EndsWith(".ofmbk.gz", names[1]);
+            Assert.Equal(new byte[] { 0x1f, 0x8b }, File.ReadAllBytes(this.Work + "ofmFbkup/" + names[1]).Take(2));
+            Assert.False(File.Exists(this.Work + "ofmFbkup/" + names[1].Replace(".gz", string.Empty)));
+
+            this.Menu(home, "Recall A File / View Backups");
+            Get<ComboBox>(home, "recallcomboBox").SelectedIndex = 1;
+            Get<ListBox>(home, "recalllistBox").SelectedIndex = 0;
+            this.Click(home, "recallbutton_Click", DialogResult.OK);
+            Assert.Equal(File.ReadAllBytes(big), File.ReadAllBytes(Directory.GetFiles(this.Work + "docs", "big (Recalled_on_*).bin").Single()));
+        }
+
+        [Fact]
+        public void Recall_RebuildsTheFolderWhenTheOriginalIsGone()
+        {
+            HomeForm home = this.Open();
+            string file = NewFile(this.Work + "docs/report.final.txt", 100);
+            byte[] saved = File.ReadAllBytes(file);
+            this.Monitor(home, file);
+            Directory.Delete(this.Work + "docs", true);
+
+            this.Menu(home, "Recall A File / View Backups");
+            Get<ComboBox>(home, "recallcomboBox").SelectedIndex = 0;
+            Get<ListBox>(home, "recalllistBox").SelectedIndex = 0;
+            this.Click(home, "recallbutton_Click", DialogResult.OK);
+
+            Assert.Equal(saved, File.ReadAllBytes(Directory.GetFiles(this.Work + "docs", "report.final (Recalled_on_*).txt").Single()));
+        }
+
+        [Fact]
+        public void LogFilters_ShowErrorsOrUpdatedFilesOnlyAndAreOffInTheFreeEdition()
+        {
+            tblLogTableAdapter logs = new tblLogTableAdapter();
+            logs.Insert(1, DateTime.Now, 0, 0, "disk full", string.Empty, string.Empty, "File.Copy");
+            logs.Insert(2, DateTime.Now, 5, 6, "none", "file updated", string.Empty, string.Empty);
+            logs.Insert(3, DateTime.Now, 5, 6, "none", "new file monitored", string.Empty, string.Empty);
+            HomeForm home = this.Open("pe");
+            this.Menu(home, "View Logs");
+            DataGridView grid = Get<DataGridView>(home, "logdataGridView");
+
+            Get<Button>(home, "showErrorsOnlybutton").PerformClick();
+            Assert.Equal(new object[] { 1 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["LogID"].Value));
+            Get<Button>(home, "showUpdatedFilesOnlybutton").PerformClick();
+            Assert.Equal(new object[] { 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["LogID"].Value));
+
+            HomeForm free = this.Open();
+            Assert.False(Get<Button>(free, "showErrorsOnlybutton").Enabled);
+            Assert.False(Get<Button>(free, "showUpdatedFilesOnlybutton").Enabled);
+        }
+
+        [Fact]
+        public void Schedule_AnExistingTaskIsKeptOnNoReplacedOnYesAndNotOfferedAgain()
+        {
+            HomeForm home = this.Open("pe");
+            this.Menu(home, "Schedual Oops! File Manager", DialogResult.OK);
+            this.Click(home, "schSaveButton_Click");
+
+            this.Monitor(home, NewFile(this.Work + "docs/report.txt", 10));
+            Assert.DoesNotContain(this.Shown, m => m.Contains("No schedualed taks"));
+
+            this.Menu(home, "Schedual Oops! File Manager", DialogResult.OK, DialogResult.No);
+            Assert.NotNull(new TaskService().GetTask("OFMtask" + Environment.UserName));
+            Assert.False(Get<Panel>(home, "schedualpanel").Visible);
+            Assert.Contains(this.Shown, m => m.StartsWith("Warning!: A scheduled task exist!"));
+
+            this.Menu(home, "Schedual Oops! File Manager", DialogResult.OK, DialogResult.Yes);
+            Assert.Null(new TaskService().GetTask("OFMtask" + Environment.UserName));
+            Assert.True(Get<Panel>(home, "schedualpanel").Visible);
+        }
+
+        [Fact]
+        public void StopMonitoring_DeletesTheBackupsWhenTheWorkingFolderIsNotTheCurrentFolder()
+        {
+            HomeForm home = this.Open();
+            this.Monitor(home, NewFile(this.Work + "docs/report.txt", 10));
+            Environment.CurrentDirectory = Path.GetTempPath();
+            this.Menu(home, "View Monitored Files");
+            Get<DataGridView>(home, "viewdataGridView").Rows[0].Selected = true;
+
+            this.Click(home, "monFileDeleteFileToolStripMenuItem_Click", DialogResult.OK);
+
+            Assert.Empty(Directory.GetFiles(this.Work + "ofmFbkup"));
+        }
+    }
+}
