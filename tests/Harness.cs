@@ -212,6 +212,14 @@ namespace OFMapp.Tests
             this.Click(form, "monFileSavebutton_Click", DialogResult.No);
         }
 
+        /// <summary>Opens the recall panel and picks a monitored file and its first backup.</summary>
+        protected void PickBackup(HomeForm form, int file)
+        {
+            this.Menu(form, "Recall A File / View Backups");
+            Get<ComboBox>(form, "recallcomboBox").SelectedIndex = file;
+            Get<ListBox>(form, "recalllistBox").SelectedIndex = 0;
+        }
+
         /// <summary>Waits for a form of another thread: not pumping, since Mono's drawing is not safe on two threads at once.</summary>
         protected static T WaitFor<T>(Func<T> value) where T : class
         {

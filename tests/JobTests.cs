@@ -123,7 +123,8 @@ namespace OFMapp.Tests
             this.Monitor(home, file);
             File.WriteAllText(file, "changed");
 
-            this.Recall(home, DialogResult.OK);
+            this.PickBackup(home, 0);
+            this.Click(home, "recallbutton_Click", DialogResult.OK);
 
             string recalled = Directory.GetFiles(this.Work + "docs", "report (Recalled_on_*).txt").Single();
             Assert.Equal(saved, File.ReadAllBytes(recalled));
@@ -134,9 +135,7 @@ namespace OFMapp.Tests
         {
             HomeForm home = this.Open();
             this.Monitor(home, NewFile(this.Work + "docs/report.txt", 100));
-            this.Menu(home, "Recall A File / View Backups");
-            Get<ComboBox>(home, "recallcomboBox").SelectedIndex = 0;
-            Get<ListBox>(home, "recalllistBox").SelectedIndex = 0;
+            this.PickBackup(home, 0);
 
             this.Click(home, "recallDeleteToolStripMenuItem_Click", DialogResult.Yes);
 
@@ -359,15 +358,6 @@ namespace OFMapp.Tests
 
             this.Menu(home, "Quit");
             Assert.True(home.IsDisposed);
-        }
-
-        /// <summary>Recalls the first monitored file's first backup from the recall panel.</summary>
-        protected void Recall(HomeForm home, params object[] answers)
-        {
-            this.Menu(home, "Recall A File / View Backups");
-            Get<ComboBox>(home, "recallcomboBox").SelectedIndex = 0;
-            Get<ListBox>(home, "recalllistBox").SelectedIndex = 0;
-            this.Click(home, "recallbutton_Click", answers);
         }
 
         /// <summary>Monitors a folder of two files (one in a subfolder) for new files, in "pe".</summary>

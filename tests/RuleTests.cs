@@ -57,9 +57,7 @@ namespace OFMapp.Tests
             Assert.Equal(new byte[] { 0x1f, 0x8b }, File.ReadAllBytes(this.Work + "ofmFbkup/" + names[1]).Take(2));
             Assert.False(File.Exists(this.Work + "ofmFbkup/" + names[1].Replace(".gz", string.Empty)));
 
-            this.Menu(home, "Recall A File / View Backups");
-            Get<ComboBox>(home, "recallcomboBox").SelectedIndex = 1;
-            Get<ListBox>(home, "recalllistBox").SelectedIndex = 0;
+            this.PickBackup(home, 1);
             this.Click(home, "recallbutton_Click", DialogResult.OK);
             Assert.Equal(File.ReadAllBytes(big), File.ReadAllBytes(Directory.GetFiles(this.Work + "docs", "big (Recalled_on_*).bin").Single()));
         }
@@ -73,9 +71,7 @@ namespace OFMapp.Tests
             this.Monitor(home, file);
             Directory.Delete(this.Work + "docs", true);
 
-            this.Menu(home, "Recall A File / View Backups");
-            Get<ComboBox>(home, "recallcomboBox").SelectedIndex = 0;
-            Get<ListBox>(home, "recalllistBox").SelectedIndex = 0;
+            this.PickBackup(home, 0);
             this.Click(home, "recallbutton_Click", DialogResult.OK);
 
             Assert.Equal(saved, File.ReadAllBytes(Directory.GetFiles(this.Work + "docs", "report.final (Recalled_on_*).txt").Single()));
