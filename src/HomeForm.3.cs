@@ -409,12 +409,14 @@ namespace OFMapp
                     // Backups come ordered by the file's modified date, so the last one is the newest.
                     OFMdbDataSet.tblFileBackupDataTable bdt = tblFileBackupTableAdapter.GetDataByFileID(fileID);
                     if (bdt.Count == 0) { continue; }
-                    bkupID = Convert.ToInt32(bdt.Rows[bdt.Count - 1]["BackupID"].ToString());
-                    string bkupName = bdt.Rows[bdt.Count - 1]["BkupName"].ToString();
+                    DataRow newest = bdt.Rows[bdt.Count - 1];
+                    bkupID = Convert.ToInt32(newest["BackupID"].ToString());
+                    string bkupName = newest["BkupName"].ToString();
                     if (decompressFile(new FileInfo(_bkupPath + bkupName))) { bkupName = bkupName.Replace(".gz", ""); }
+                    string orgFilePath = dr["FilePath"].ToString();
                     string orgFileName = dr["FileName"].ToString();
                     string orgBaseName = dr["BaseName"].ToString();
-                    string orgDir = dr["FilePath"].ToString().Substring(0, dr["FilePath"].ToString().Length - orgFileName.Length);
+                    string orgDir = orgFilePath.Substring(0, orgFilePath.Length - orgFileName.Length);
                     Directory.CreateDirectory(orgDir);
                     File.Copy(_bkupPath + bkupName, orgDir + orgBaseName + " (Recalled_on_" + now.Month + now.Day + now.Year + "_" + now.Hour + now.Minute + "_" + now.Second.ToString("00") + ")" + orgFileName.Substring(orgBaseName.Length));
                     logit(bkupID, fileID, string.Empty, "recall successfull", string.Empty, string.Empty);
