@@ -81,11 +81,6 @@ namespace OFMapp.Tests
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
-        protected static void Set(object target, string field, object value)
-        {
-            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-        }
-
         /// <summary>Calls a private method (a handler), unwrapping what it throws.</summary>
         protected static object Call(object target, string method, params object[] args)
         {
