@@ -124,6 +124,7 @@ namespace OFMapp
             MetroFramework.MetroMessageBox.Show(this, "Save Successful.", "Oops! File Monitor", MessageBoxButtons.OK, MessageBoxIcon.Information);
             // reset pannels
             monFilePathtextBox.Text = string.Empty;
+            _filePath = string.Empty;
             monFileSizelabel.ResetText();
             monFileNamelabel.ResetText();
             monFileCRClabel.ResetText();
@@ -161,6 +162,7 @@ namespace OFMapp
             string orgFileName = string.Empty;
             string recallFilePath = string.Empty;
             string bkupDir = _bkupPath;
+            bool gzip = false;
 
             string yna = MetroFramework.MetroMessageBox.Show(this, "Are you sure you wish to recall this file?", "Oops! File Manager", MessageBoxButtons.OKCancel, MessageBoxIcon.Question).ToString();
             if (yna == "Cancel") return;
@@ -174,9 +176,10 @@ namespace OFMapp
             {
                 bkupName = tblFileBackupTableAdapter.GetDataByFileIDnBkupID(fileID, bkupID).Rows[0]["BkupName"].ToString();
                 // When decompressFile reports true, the copy is read from the name without ".gz"
-                // from here on.
+                // from here on, and the backup is packed again once the copy is made.
                 if (decompressFile(new FileInfo(bkupDir + bkupName)))
                 {
+                    gzip = true;
                     string newBkupName = bkupName.Replace(".gz", "");
                     bkupName = newBkupName;
                 }
@@ -225,6 +228,7 @@ namespace OFMapp
                     System.IO.Directory.CreateDirectory(orgDir);
                     System.IO.File.Copy(bkupDir + bkupName, recallFilePath);
                 }
+                if (gzip) { compressFile(new FileInfo(bkupDir + bkupName)); }
                 logit(bkupID, fileID, "", "recall successfull", "", "");
                 MetroFramework.MetroMessageBox.Show(this, "File was recalled successfully!", "Success!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 openDirectory(recallFilePath);

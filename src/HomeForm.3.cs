@@ -293,6 +293,8 @@ namespace OFMapp
                     tblFileBackupTableAdapter.UpdateWorkingDirAll(defDir);
                     tblAppSettingsTableAdapter.UpdateQueryByControl(defDir, "bkupDirectory");
                     logit(0, 0, string.Empty, "backup directory changed",string.Empty , defDir);
+                    _workDir = defDir + "\\";
+                    _bkupPath = _workDir + bkupDir;
                 }
                 catch (Exception ex)
                 {
@@ -419,6 +421,7 @@ namespace OFMapp
                     string orgDir = orgFilePath.Substring(0, orgFilePath.Length - orgFileName.Length);
                     Directory.CreateDirectory(orgDir);
                     File.Copy(_bkupPath + bkupName, orgDir + orgBaseName + " (Recalled_on_" + now.Month + now.Day + now.Year + "_" + now.Hour + now.Minute + "_" + now.Second.ToString("00") + ")" + orgFileName.Substring(orgBaseName.Length));
+                    if (bkupName != newest["BkupName"].ToString()) { compressFile(new FileInfo(_bkupPath + bkupName)); }
                     logit(bkupID, fileID, string.Empty, "recall successfull", string.Empty, string.Empty);
                     recalled++;
                 }

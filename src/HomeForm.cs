@@ -305,6 +305,7 @@ namespace OFMapp
                         //Monitor A File
                         case 1:
                             monFilePathtextBox.Text = string.Empty;
+                            _filePath = string.Empty;
                             monFilepanel.Visible = true;
                             viewpanel.Visible = false;
                             recallpanel.Visible = false;
@@ -778,6 +779,7 @@ namespace OFMapp
             if (canCopy(filepath) == false)
             {
                 monFilePathtextBox.Text = string.Empty;
+                _filePath = string.Empty;
                 //*With bad input from user, just exits the sub routine
                 return;
             }

@@ -44,10 +44,11 @@ namespace OFMapp.Tests
         }
 
         [Fact]
-        public void Backup_IsGzippedInProfessionalAboveFifteenMillionBytesAndUnpackedOnRecall()
+        public void Backup_IsGzippedInProfessionalAboveFifteenMillionBytesAndUnpackedForEachRecall()
         {
             HomeForm home = this.Open("pe");
             string big = NewFile(this.Work + "docs/big.bin", 15000001);
+            byte[] saved = File.ReadAllBytes(big);
             this.Monitor(home, NewFile(this.Work + "docs/limit.bin", 15000000));
             this.Monitor(home, big);
 
@@ -58,8 +59,47 @@ namespace OFMapp.Tests
             Assert.False(File.Exists(this.Work + "ofmFbkup/" + names[1].Replace(".gz", string.Empty)));
 
             this.PickBackup(home, 1);
+            new tblFolderMonitorTableAdapter().Insert(1, this.Work + "docs");
+            this.Menu(home, "Recall A Folder");
+            foreach (string recall in new[] { "recallbutton_Click", "recallbutton_Click", "recallFolderButton_Click", "recallFolderButton_Click" })
+            {
+                this.Click(home, recall, DialogResult.OK);
+                Assert.Equal(saved, File.ReadAllBytes(Directory.GetFiles(this.Work + "docs", "big (Recalled_on_*).bin").Single()));
+                Assert.True(File.Exists(this.Work + "ofmFbkup/" + names[1]));
+                Directory.Delete(this.Work + "docs", true);
+            }
+        }
+
+        [Fact]
+        public void MonitorAFile_SaveAfterASaveWithNothingPickedStoresNothing()
+        {
+            HomeForm home = this.Open();
+            this.Monitor(home, NewFile(this.Work + "docs/report.txt", 10));
+
+            this.Click(home, "monFileSavebutton_Click");
+
+            Assert.Contains("Error: No File Chosen", this.Shown);
+            Assert.Equal(1, new tblMonitoredFilesTableAdapter().GetData().Count);
+        }
+
+        [Fact]
+        public void SaveAll_TheMovedBackupFolderServesBackupRecallAndDeleteInTheSameRun()
+        {
+            HomeForm home = this.Open("pe");
+            string target = Directory.CreateDirectory(this.Work + "elsewhere").FullName.TrimEnd('/');
+            this.Menu(home, "Properties");
+            Get<TextBox>(home, "propDefDirTextBox").Text = target;
+            this.Click(home, "propSaveAllButton_Click");
+
+            string file = NewFile(this.Work + "docs/report.txt", 10);
+            this.Monitor(home, file);
+            string backup = target + "/ofmFbkup/" + new tblFileBackupTableAdapter().GetData().Rows[0]["BkupName"];
+            Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(backup));
+            this.PickBackup(home, 0);
             this.Click(home, "recallbutton_Click", DialogResult.OK);
-            Assert.Equal(File.ReadAllBytes(big), File.ReadAllBytes(Directory.GetFiles(this.Work + "docs", "big (Recalled_on_*).bin").Single()));
+            Assert.Single(Directory.GetFiles(this.Work + "docs", "report (Recalled_on_*).txt"));
+            this.Click(home, "recallDeleteToolStripMenuItem_Click", DialogResult.Yes);
+            Assert.False(File.Exists(backup));
         }
 
         [Fact]
