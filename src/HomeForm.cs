@@ -630,10 +630,11 @@ namespace OFMapp
                                 {
                                 }
                                     //Get filesize of database
-                                    FileInfo dbFileInfo = new FileInfo(_workDir + "OFMdb.sdf");
-                                    // The database file is expected at _workDir + "OFMdb.sdf". It
-                                    // is shown in MB when above 1,000 KB, so 2,400,000 bytes shows
-                                    // as "2 MB".
+                                    FileInfo dbFileInfo = new FileInfo(Path.Combine((AppDomain.CurrentDomain.GetData("DataDirectory") as string) ?? AppDomain.CurrentDomain.BaseDirectory, "OFMdb.sdf"));
+                                    // The database file is read where the connection string's
+                                    // |DataDirectory| opens it, not in _workDir, which Properties
+                                    // can move. It is shown in MB when above 1,000 KB, so
+                                    // 2,400,000 bytes shows as "2 MB".
                                     long _dbFileSize = dbFileInfo.Length / 1000;
                                     if (_dbFileSize > 1000)
                                     {

@@ -83,7 +83,7 @@ namespace OFMapp.Tests
         }
 
         [Fact]
-        public void SaveAll_TheMovedBackupFolderServesBackupRecallAndDeleteInTheSameRun()
+        public void SaveAll_TheMovedBackupFolderServesBackupRecallDeleteAndStats()
         {
             HomeForm home = this.Open("pe");
             string target = Directory.CreateDirectory(this.Work + "elsewhere").FullName.TrimEnd('/');
@@ -100,6 +100,14 @@ namespace OFMapp.Tests
             Assert.Single(Directory.GetFiles(this.Work + "docs", "report (Recalled_on_*).txt"));
             this.Click(home, "recallDeleteToolStripMenuItem_Click", DialogResult.Yes);
             Assert.False(File.Exists(backup));
+
+            // The database stays where it is opened: Stats and Info finds it in this run and after a restart.
+            foreach (HomeForm form in new[] { home, this.Open("pe") })
+            {
+                this.Menu(form, "Stats and Info");
+                Assert.Equal(new FileInfo(this.Work + "OFMdb.sdf").Length / 1000 + " KB", Get<Label>(form, "dbSizeLabel").Text);
+                Assert.Equal(new tblLogTableAdapter().GetData().Count.ToString(), Get<Label>(form, "numLogEntrieslabel").Text);
+            }
         }
 
         [Fact]
