@@ -85,6 +85,8 @@ namespace OFMapp
             catch (Exception ex)
             {
                 logit(0, insertedFileID, ex.Message.ToString(), "", "", "File.Copy");
+                // A file with no backup is not left monitored.
+                tblMonitoredFilesTableAdapter.DeleteQuery(insertedFileID);
                 MetroFramework.MetroMessageBox.Show(this, "Could not store file info!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); return;
             }
             // insert file into db
@@ -119,6 +121,7 @@ namespace OFMapp
                     menuMasterControl(_gotoSchTask, e);
                 }
             }
+            sc.Dispose();
 
             logit(originalBkupID, insertedFileID, "", "new file monitored", "", "");
             MetroFramework.MetroMessageBox.Show(this, "Save Successful.", "Oops! File Monitor", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -168,7 +171,15 @@ namespace OFMapp
             if (yna == "Cancel") return;
 
             fileID = _recallFileID;
-            bkupID = Convert.ToInt32(recalllistBox.SelectedValue.ToString());
+            try
+            {
+                bkupID = Convert.ToInt32(recalllistBox.SelectedValue.ToString());
+            }
+            catch (Exception)
+            {
+                MetroFramework.MetroMessageBox.Show(this, "Please select a file and a backup to recall.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // get info to build names and retrive for restore
             // get old bkupName from the tables
 
@@ -176,7 +187,7 @@ namespace OFMapp
             {
                 bkupName = tblFileBackupTableAdapter.GetDataByFileIDnBkupID(fileID, bkupID).Rows[0]["BkupName"].ToString();
                 // When decompressFile reports true, the copy is read from the name without ".gz"
-                // from here on, and the backup is packed again once the copy is made.
+                // from here on, and the backup is packed again once the copy is made or fails.
                 if (decompressFile(new FileInfo(bkupDir + bkupName)))
                 {
                     gzip = true;
@@ -189,7 +200,9 @@ namespace OFMapp
             catch (Exception ex)
             {
                 logit(bkupID, fileID, ex.Message.ToString(), "", "", "trying to get orgFilePath,orgFileName and bkupName");
-                throw new Exception("Could not retrive info from database!" + Environment.NewLine + "Check log for more information.");
+                if (gzip) { compressFile(new FileInfo(bkupDir + bkupName)); }
+                MetroFramework.MetroMessageBox.Show(this, "Could not retrive info from database!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             // get old pathname from table
             if (System.IO.File.Exists(fullOrgFilePath))
@@ -237,6 +250,7 @@ namespace OFMapp
             catch (Exception ex)
             {
                 logit(bkupID, fileID, ex.Message.ToString(), "", "", "trying to recall from bkup directory");
+                if (gzip && File.Exists(bkupDir + bkupName)) { compressFile(new FileInfo(bkupDir + bkupName)); }
                 MetroFramework.MetroMessageBox.Show(this, "Could not recall the file!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -467,21 +481,23 @@ namespace OFMapp
                 tws.RootFolder.DeleteTask("OFMtask" + Environment.UserName, true);
                 MetroFramework.MetroMessageBox.Show(this, "Scheduled task removed", "Success!", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch
+            catch (Exception ex)
             {
                 try
                 {
-                    // test if task exists
+                    // test if task exists: GetTask gives null when there is none, and a task that
+                    // is still there could not be deleted.
                     var tasks = tws.GetTask("OFMtask" + Environment.UserName);
-                    // If the task still exists, the throw goes straight to the inner catch. Either
-                    // way, a failed delete ends with the "no task" message.
-                    throw new Exception("Could not delete the scheduled task!" + Environment.NewLine + "Check log for more information.");
+                    if (tasks == null) throw new Exception("No task found");
+                    logit(0, 0, ex.Message.ToString(), "", "", "remove schedule failed");
+                    MetroFramework.MetroMessageBox.Show(this, "Could not delete the scheduled task!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 catch
                 {
                     MetroFramework.MetroMessageBox.Show(this, "No schedualed task to monitor files.", "No Task Found", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
+            tws.Dispose();
 
 
         }
@@ -527,9 +543,9 @@ namespace OFMapp
         {
             try
             {
-                TaskService ts = new TaskService();
                 // run the user's scheduled task right away
-                ts.RootFolder.Tasks["OFMtask" + Environment.UserName].Run(new string[0]);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.Tasks["OFMtask" + Environment.UserName].Run(new string[0]);
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(8000);
                 Cursor.Current = Cursors.Default;

@@ -72,10 +72,12 @@ namespace OFMapp
                         filePath = foldMontextBox.Text.ToString();
                         tblFolderMonitorTableAdapter.Insert(foldID, filePath);
                         logit(bkupID, fileId, string.Empty, "monitoring new files in folder (recursive!)", string.Empty, filePath);
-                        // GetDirectories without a search option lists only direct subfolders.
-                        // Each one gets its own folder monitor row, and deeper levels are not
-                        // added here.
-                        foreach (string dir in System.IO.Directory.GetDirectories(filePath))
+                        // Every subfolder, at any depth, gets its own folder monitor row. As when
+                        // the files were listed, only the direct ones when deeper levels can't be read.
+                        string[] subDirs;
+                        try { subDirs = System.IO.Directory.GetDirectories(filePath, "*", System.IO.SearchOption.AllDirectories); }
+                        catch (UnauthorizedAccessException) { subDirs = System.IO.Directory.GetDirectories(filePath); }
+                        foreach (string dir in subDirs)
                         {
                             foldID = getNextFolderID();
                             tblFolderMonitorTableAdapter.Insert(foldID, dir);
@@ -211,10 +213,10 @@ namespace OFMapp
                 catch (Exception ex)
                             {
                                 // After this catch, the remaining files are not processed, and
-                                // execution carries on to the failed-file list and the save
-                                // message.
+                                // no success is reported.
                                 logit(0,0, ex.Message.ToString(), string.Empty, string.Empty, "trying to add foleder");
                                 MetroMessageBox.Show(this, "One or more serious errors occured. Could not monitor this folder!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                                return;
                             }
 
 
@@ -246,6 +248,7 @@ namespace OFMapp
                     // Any answer other than No opens the scheduled-task screen.
                     if (res != "No") { menuMasterControl(_gotoSchTask, e); }
                 }
+                ts.Dispose();
             
             Cursor.Current = Cursors.Default;
             foldMonListboxlabel.Text = "Files found: (only checked items will be monitored)";
@@ -353,9 +356,10 @@ namespace OFMapp
                 string folPath = disableFoldComboBox.Text.ToString();
                 if (disableAndDeleteCheckBox.Checked == true)
                 {
-                    // The trailing % makes this a prefix match on the stored path, so files in
-                    // subfolders of the selected folder are included too.
-                    foreach (DataRow dr in tblMonitoredFilesTableAdapter.GetDataByFilePath(folPath + "%").Rows)
+                    // The separator and trailing % make this a prefix match on the folder, so files
+                    // in its subfolders are included too, and those of a sibling folder whose name
+                    // starts the same are not.
+                    foreach (DataRow dr in tblMonitoredFilesTableAdapter.GetDataByFilePath(Path.Combine(folPath, "%")).Rows)
                     {
                         //delete backups
                         foreach (DataRow bdr in tblFileBackupTableAdapter.GetDataByFileID(Convert.ToInt32(dr["FileID"].ToString())).Rows)
@@ -402,10 +406,12 @@ namespace OFMapp
             string failedFiles = string.Empty;
             int recalled = 0;
             DateTime now = DateTime.Now;
-            foreach (DataRow dr in tblMonitoredFilesTableAdapter.GetDataByFilePath(recallFolderComboBox.Text.ToString() + "%").Rows)
+            foreach (DataRow dr in tblMonitoredFilesTableAdapter.GetDataByFilePath(Path.Combine(recallFolderComboBox.Text.ToString(), "%")).Rows)
             {
                 int fileID = Convert.ToInt32(dr["FileID"].ToString());
                 int bkupID = 0;
+                string bkupName = string.Empty;
+                bool gzip = false;
                 try
                 {
                     // Backups come ordered by the file's modified date, so the last one is the newest.
@@ -413,21 +419,22 @@ namespace OFMapp
                     if (bdt.Count == 0) { continue; }
                     DataRow newest = bdt.Rows[bdt.Count - 1];
                     bkupID = Convert.ToInt32(newest["BackupID"].ToString());
-                    string bkupName = newest["BkupName"].ToString();
-                    if (decompressFile(new FileInfo(_bkupPath + bkupName))) { bkupName = bkupName.Replace(".gz", ""); }
+                    bkupName = newest["BkupName"].ToString();
+                    if (decompressFile(new FileInfo(_bkupPath + bkupName))) { gzip = true; bkupName = bkupName.Replace(".gz", ""); }
                     string orgFilePath = dr["FilePath"].ToString();
                     string orgFileName = dr["FileName"].ToString();
                     string orgBaseName = dr["BaseName"].ToString();
                     string orgDir = orgFilePath.Substring(0, orgFilePath.Length - orgFileName.Length);
                     Directory.CreateDirectory(orgDir);
                     File.Copy(_bkupPath + bkupName, orgDir + orgBaseName + " (Recalled_on_" + now.Month + now.Day + now.Year + "_" + now.Hour + now.Minute + "_" + now.Second.ToString("00") + ")" + orgFileName.Substring(orgBaseName.Length));
-                    if (bkupName != newest["BkupName"].ToString()) { compressFile(new FileInfo(_bkupPath + bkupName)); }
+                    if (gzip) { compressFile(new FileInfo(_bkupPath + bkupName)); }
                     logit(bkupID, fileID, string.Empty, "recall successfull", string.Empty, string.Empty);
                     recalled++;
                 }
                 catch (Exception ex)
                 {
                     logit(bkupID, fileID, ex.Message.ToString(), string.Empty, string.Empty, "recall a folder");
+                    if (gzip && File.Exists(_bkupPath + bkupName)) { compressFile(new FileInfo(_bkupPath + bkupName)); }
                     failedFiles = failedFiles + dr["FileName"].ToString() + Environment.NewLine;
                 }
             }

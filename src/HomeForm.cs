@@ -150,8 +150,7 @@ namespace OFMapp
             int _count = 0;
             try
             {
-                // If this read throws, _count stays 0, so the next block takes the first-run
-                // branch and tries to write default settings.
+                // If this read throws, the form closes and no settings are applied or written.
                 _count = this.tblAppSettingsTableAdapter.GetData().Rows.Count;
             }
             catch (Exception ex)
@@ -159,6 +158,7 @@ namespace OFMapp
                 MetroMessageBox.Show(this, "Could not connect to the Database." + Environment.NewLine + "Check logs for more information.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 logit(0, 0, ex.Message.ToString(), "", "", "app load - tblAppSettingsTableAdapter.GetData().Rows.Count");
                 this.Close();
+                return;
             }
 
             try
@@ -177,7 +177,7 @@ namespace OFMapp
                     propDefDirTextBox.Text = Environment.CurrentDirectory;
                     propKeepBkupTimeComboBox.SelectedItem = "0";
                     propBkupSizeWarn.Value = 1;
-                    propKeepLogTime.Value = 7;
+                    propKeepLogTime.Value = 5;
                     _bkupDir = "ofmFbkup\\";
                     _workDir = Environment.CurrentDirectory + "\\";
                     _bkupPath = _workDir + _bkupDir;
@@ -189,7 +189,8 @@ namespace OFMapp
                     // directory.
                     propDefDirTextBox.Text = this.tblAppSettingsTableAdapter.GetDataByControl("bkupDirectory").Rows[0]["Setting"].ToString();
                     propKeepBkupTimeComboBox.SelectedItem = this.tblAppSettingsTableAdapter.GetDataByControl("bkupLife").Rows[0]["Setting"].ToString();
-                    propBkupSizeWarn.Value = Convert.ToInt32(this.tblAppSettingsTableAdapter.GetDataByControl("bkupSizeLimit").Rows[0]["Setting"].ToString());
+                    // A size warning stored by a larger edition is held to this edition's maximum.
+                    propBkupSizeWarn.Value = Math.Min(propBkupSizeWarn.Maximum, Convert.ToInt32(this.tblAppSettingsTableAdapter.GetDataByControl("bkupSizeLimit").Rows[0]["Setting"].ToString()));
                     propKeepLogTime.Value = Convert.ToInt32(this.tblAppSettingsTableAdapter.GetDataByControl("logLimit").Rows[0]["Setting"].ToString());
                     _bkupDir = "ofmFbkup\\";
                     // _workDir always ends in a backslash, so _bkupPath becomes, for example,
@@ -565,7 +566,8 @@ namespace OFMapp
                             this.Height = 350;
 
                             // All statistics share one try block, so the first failure, such as a
-                            // missing backup folder, stops every label after it from updating.
+                            // missing backup folder, stops every label after it from updating; it
+                            // is logged and shown.
                             try
                             {
                                 if (_isAllFilesCountLoaded)
@@ -629,6 +631,7 @@ namespace OFMapp
                                 catch
                                 {
                                 }
+                                ts.Dispose();
                                     //Get filesize of database
                                     FileInfo dbFileInfo = new FileInfo(Path.Combine((AppDomain.CurrentDomain.GetData("DataDirectory") as string) ?? AppDomain.CurrentDomain.BaseDirectory, "OFMdb.sdf"));
                                     // The database file is read where the connection string's
@@ -649,8 +652,10 @@ namespace OFMapp
                                 numLogEntrieslabel.Text = tblLogTableAdapter.GetData().Count.ToString("N0");
 
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                logit(0, 0, ex.Message.ToString(), "", "", "stats and info");
+                                MetroMessageBox.Show(this, "Could not read all stats." + Environment.NewLine + "Check logs for more information.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
 
                             break;
@@ -683,6 +688,7 @@ namespace OFMapp
                             // The error report form runs on its own thread, so it does not block
                             // this form.
                             Thread IhateErrors = new Thread(Program.RepErrorFormStart);
+                            IhateErrors.SetApartmentState(ApartmentState.STA);
                             IhateErrors.Start();
                             break;
 

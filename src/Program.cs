@@ -35,7 +35,12 @@ namespace OFMapp
             Application.ThreadException += OFM_UnhandledException;
 
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
+            // The default can only be set before the process makes its first window; while the main
+            // window is open, Main has already set it.
+            if (Application.OpenForms.Count == 0)
+            {
+                Application.SetCompatibleTextRenderingDefault(false);
+            }
             Application.Run(new ReportErrorForm(ShownError));
         }
         private static void OFM_UnhandledException(object sender, System.Threading.ThreadExceptionEventArgs e)
@@ -50,6 +55,7 @@ namespace OFMapp
                     // static field because the thread start method takes no argument.
                     ShownError = ex.ToString();
                     System.Threading.Thread t1 = new System.Threading.Thread(RepErrorFormStart);
+                    t1.SetApartmentState(System.Threading.ApartmentState.STA);
                     // The report form runs on its own thread with its own message loop, apart from
                     // the thread that raised the error.
                     t1.Start();

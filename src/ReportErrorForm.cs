@@ -107,10 +107,11 @@ namespace OFMapp
             var is64bit = false;
             string currentdir = string.Empty;
             // A fresh HomeForm is built only to read its title and version text; it is never
-            // shown.
+            // shown, and is disposed once read.
             OFMapp.HomeForm hf = new OFMapp.HomeForm();
 
             this._appversion = hf.Text + " " + hf.OFMversion;
+            hf.Dispose();
             operatingsystemversion = Environment.OSVersion.VersionString;
             is64bit = Environment.Is64BitOperatingSystem;
             currentdir = Environment.CurrentDirectory;
@@ -130,7 +131,7 @@ namespace OFMapp
             // The unboxing casts need the exact WMI types (uint32, uint64, string); a null or
             // differently typed property throws an InvalidCastException or NullReferenceException.
             uint numOfProc = (uint)queryObj["MaxNumberOfProcesses"];
-            ulong maxRamSize = (ulong)queryObj["MaxProcessMemorySize"];
+            ulong maxRamSize = (ulong)queryObj["TotalVisibleMemorySize"];
             string OSArch = (string)queryObj["OSArchitecture"];
             string buildnum = ((string)queryObj["BuildNumber"]).ToString();
 
@@ -138,7 +139,7 @@ namespace OFMapp
             // numOfProc, buildnum and is64bit are read but not shown.
             this.otherInfoTextBox.Text = this._appversion + Environment.NewLine + currentdir + Environment.NewLine
                                          + operatingsystemversion + Environment.NewLine + "OS Version: " + osVersion
-                                         + Environment.NewLine + "RAM " + maxRamSize / 1000000000 + "GB"
+                                         + Environment.NewLine + "RAM " + maxRamSize / 1000000 + "GB"
                                          + Environment.NewLine + OSArch;
 
             // other stuff

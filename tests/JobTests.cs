@@ -123,10 +123,18 @@ namespace OFMapp.Tests
             File.WriteAllText(file, "changed");
 
             this.PickBackup(home, 0);
+            Get<ListBox>(home, "recalllistBox").SelectedIndex = -1;
+            this.Click(home, "recallbutton_Click", DialogResult.OK);
+            Assert.Contains("Error: Please select a file and a backup to recall.", this.Shown);
+            Get<ListBox>(home, "recalllistBox").SelectedIndex = 0;
             this.Click(home, "recallbutton_Click", DialogResult.OK);
 
             string recalled = Directory.GetFiles(this.Work + "docs", "report (Recalled_on_*).txt").Single();
             Assert.Equal(saved, File.ReadAllBytes(recalled));
+
+            new tblFileBackupTableAdapter().DeleteQuerybyBakupID(Convert.ToInt32(Get<ListBox>(home, "recalllistBox").SelectedValue));
+            this.Click(home, "recallbutton_Click", DialogResult.OK);
+            Assert.Contains("Error: Could not retrive info from database!" + Environment.NewLine + "Check log for more information.", this.Shown);
         }
 
         [Fact]
@@ -211,19 +219,20 @@ namespace OFMapp.Tests
             string folder = this.Work + "project";
             NewFile(folder + "/a.txt", 10);
             NewFile(folder + "/sub/b.txt", 20);
+            NewFile(folder + "/sub/deep/c.txt", 30);
             HomeForm home = this.Open("pe");
             this.Menu(home, "Monitor A Folder");
             Get<CheckBox>(home, "foldMonRecCheckBox").Checked = true;
             this.Click(home, "foldMonbutton_Click", folder);
-            Assert.Equal(2, Get<CheckedListBox>(home, "foldmonListBox").CheckedItems.Count);
+            Assert.Equal(3, Get<CheckedListBox>(home, "foldmonListBox").CheckedItems.Count);
             Get<CheckBox>(home, "foldMonCheckBox").Checked = true;
 
             this.Click(home, "foldMonSaveButton_Click", DialogResult.Yes, DialogResult.OK, DialogResult.No);
 
-            Assert.Equal(new[] { folder, folder + "/sub" }, new tblFolderMonitorTableAdapter().GetData().Rows.Cast<DataRow>().Select(r => r["FolderPath"]).OrderBy(p => p));
-            Assert.Equal(new[] { "a.txt", "b.txt" }, new tblMonitoredFilesTableAdapter().GetData().Rows.Cast<DataRow>().Select(r => r["FileName"]).OrderBy(p => p));
-            Assert.Equal(2, new tblFileBackupTableAdapter().GetData().Count);
-            Assert.Equal(2, Directory.GetFiles(this.Work + "ofmFbkup").Length);
+            Assert.Equal(new[] { folder, folder + "/sub", folder + "/sub/deep" }, new tblFolderMonitorTableAdapter().GetData().Rows.Cast<DataRow>().Select(r => r["FolderPath"]).OrderBy(p => p));
+            Assert.Equal(new[] { "a.txt", "b.txt", "c.txt" }, new tblMonitoredFilesTableAdapter().GetData().Rows.Cast<DataRow>().Select(r => r["FileName"]).OrderBy(p => p));
+            Assert.Equal(3, new tblFileBackupTableAdapter().GetData().Count);
+            Assert.Equal(3, Directory.GetFiles(this.Work + "ofmFbkup").Length);
         }
 
         [Fact]
@@ -231,6 +240,7 @@ namespace OFMapp.Tests
         {
             string folder = this.MonitorFolder();
             HomeForm home = this.Open("pe");
+            this.Monitor(home, NewFile(folder + "2/c.txt", 30));
             this.Menu(home, "Disable Folder Monitoring");
             Assert.Equal(folder, Get<ComboBox>(home, "disableFoldComboBox").Text);
             Get<CheckBox>(home, "disableAndDeleteCheckBox").Checked = true;
@@ -238,9 +248,9 @@ namespace OFMapp.Tests
             this.Click(home, "disableFoldbutton_Click", DialogResult.OK);
 
             Assert.Equal(0, new tblFolderMonitorTableAdapter().GetData().Count);
-            Assert.Equal(0, new tblMonitoredFilesTableAdapter().GetData().Count);
-            Assert.Equal(0, new tblFileBackupTableAdapter().GetData().Count);
-            Assert.Empty(Directory.GetFiles(this.Work + "ofmFbkup"));
+            Assert.Equal("c.txt", new tblMonitoredFilesTableAdapter().GetData().Rows.Cast<DataRow>().Single()["FileName"]);
+            Assert.Equal(1, new tblFileBackupTableAdapter().GetData().Count);
+            Assert.Single(Directory.GetFiles(this.Work + "ofmFbkup"));
         }
 
         [Fact]
@@ -250,6 +260,7 @@ namespace OFMapp.Tests
             byte[] saved = File.ReadAllBytes(folder + "/a.txt");
             Directory.Delete(folder, true);
             HomeForm home = this.Open("pe");
+            this.Monitor(home, NewFile(folder + "2/c.txt", 30));
             this.Menu(home, "Recall A Folder");
             Assert.Equal(folder, Get<ComboBox>(home, "recallFolderComboBox").Text);
 

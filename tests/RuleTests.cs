@@ -68,17 +68,28 @@ namespace OFMapp.Tests
                 Assert.True(File.Exists(this.Work + "ofmFbkup/" + names[1]));
                 Directory.Delete(this.Work + "docs", true);
             }
+
+            // A recall whose copy fails packs the backup again too.
+            File.WriteAllText(this.Work + "docs", string.Empty);
+            foreach (string recall in new[] { "recallbutton_Click", "recallFolderButton_Click" })
+            {
+                this.Click(home, recall, DialogResult.OK);
+                Assert.True(File.Exists(this.Work + "ofmFbkup/" + names[1]));
+            }
         }
 
         [Fact]
-        public void MonitorAFile_SaveAfterASaveWithNothingPickedStoresNothing()
+        public void MonitorAFile_SaveWithNothingPickedOrAFailedCopyStoresNothing()
         {
             HomeForm home = this.Open();
             this.Monitor(home, NewFile(this.Work + "docs/report.txt", 10));
 
             this.Click(home, "monFileSavebutton_Click");
+            Directory.Delete(this.Work + "ofmFbkup", true);
+            this.Monitor(home, NewFile(this.Work + "docs/notes.txt", 10));
 
             Assert.Contains("Error: No File Chosen", this.Shown);
+            Assert.Contains("Error: Could not store file info!" + Environment.NewLine + "Check log for more information.", this.Shown);
             Assert.Equal(1, new tblMonitoredFilesTableAdapter().GetData().Count);
         }
 

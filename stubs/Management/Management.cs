@@ -34,7 +34,7 @@ namespace System.Management
             { "BuildNumber", Environment.OSVersion.Version.Build.ToString() },
             { "OSArchitecture", Environment.Is64BitOperatingSystem ? "64-bit" : "32-bit" },
             { "MaxNumberOfProcesses", uint.Parse(File.ReadAllText("/proc/sys/kernel/pid_max").Trim()) },
-            { "MaxProcessMemorySize", ulong.Parse(Line("/proc/meminfo", "MemTotal:").Replace("kB", string.Empty).Trim()) }
+            { "TotalVisibleMemorySize", ulong.Parse(Line("/proc/meminfo", "MemTotal:").Replace("kB", string.Empty).Trim()) }
         };
 
         public object this[string propertyName]
