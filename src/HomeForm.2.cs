@@ -241,7 +241,6 @@ namespace OFMapp
                     System.IO.Directory.CreateDirectory(orgDir);
                     System.IO.File.Copy(bkupDir + bkupName, recallFilePath);
                 }
-                if (gzip) { compressFile(new FileInfo(bkupDir + bkupName)); }
                 logit(bkupID, fileID, "", "recall successfull", "", "");
                 MetroFramework.MetroMessageBox.Show(this, "File was recalled successfully!", "Success!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 openDirectory(recallFilePath);
@@ -250,8 +249,11 @@ namespace OFMapp
             catch (Exception ex)
             {
                 logit(bkupID, fileID, ex.Message.ToString(), "", "", "trying to recall from bkup directory");
-                if (gzip && File.Exists(bkupDir + bkupName)) { compressFile(new FileInfo(bkupDir + bkupName)); }
                 MetroFramework.MetroMessageBox.Show(this, "Could not recall the file!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (gzip && File.Exists(bkupDir + bkupName)) { compressFile(new FileInfo(bkupDir + bkupName)); }
             }
 
         }

@@ -427,15 +427,17 @@ namespace OFMapp
                     string orgDir = orgFilePath.Substring(0, orgFilePath.Length - orgFileName.Length);
                     Directory.CreateDirectory(orgDir);
                     File.Copy(_bkupPath + bkupName, orgDir + orgBaseName + " (Recalled_on_" + now.Month + now.Day + now.Year + "_" + now.Hour + now.Minute + "_" + now.Second.ToString("00") + ")" + orgFileName.Substring(orgBaseName.Length));
-                    if (gzip) { compressFile(new FileInfo(_bkupPath + bkupName)); }
                     logit(bkupID, fileID, string.Empty, "recall successfull", string.Empty, string.Empty);
                     recalled++;
                 }
                 catch (Exception ex)
                 {
                     logit(bkupID, fileID, ex.Message.ToString(), string.Empty, string.Empty, "recall a folder");
-                    if (gzip && File.Exists(_bkupPath + bkupName)) { compressFile(new FileInfo(_bkupPath + bkupName)); }
                     failedFiles = failedFiles + dr["FileName"].ToString() + Environment.NewLine;
+                }
+                finally
+                {
+                    if (gzip && File.Exists(_bkupPath + bkupName)) { compressFile(new FileInfo(_bkupPath + bkupName)); }
                 }
             }
             if (failedFiles.Length > 0)
