@@ -101,27 +101,27 @@ namespace OFMapp
             }
             Cursor.Current = Cursors.Default;
             // check if task has been scheduled
-            TaskService sc = new TaskService();
-            string n = string.Empty;
+            TaskService ts = new TaskService();
+            string res = string.Empty;
             try
             {
                 // Any exception from looking up the user's task, including a missing task, is
                 // taken to mean no task is scheduled.
-                var tasks = sc.GetTask("OFMtask" + Environment.UserName);
+                var task = ts.GetTask("OFMtask" + Environment.UserName);
                 DateTime tasklastRun = new DateTime();
-                tasklastRun = sc.FindTask("OFMtask" + Environment.UserName, true).LastRunTime;
+                tasklastRun = ts.FindTask("OFMtask" + Environment.UserName, true).LastRunTime;
             }
             catch
             {
-                n = MetroFramework.MetroMessageBox.Show(this, "No schedualed taks to monitor file." + Environment.NewLine + "Would you like to set a new schedualed task?", 
+                res = MetroFramework.MetroMessageBox.Show(this, "No schedualed taks to monitor file." + Environment.NewLine + "Would you like to set a new schedualed task?", 
                     "Oops! File Manager", MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString();
-                // n holds the DialogResult text, so "Yes" opens the scheduled task panel.
-                if (n != "No")
+                // res holds the DialogResult text, so "Yes" opens the scheduled task panel.
+                if (res != "No")
                 {
                     menuMasterControl(_gotoSchTask, e);
                 }
             }
-            sc.Dispose();
+            ts.Dispose();
 
             logit(originalBkupID, insertedFileID, "", "new file monitored", "", "");
             MetroFramework.MetroMessageBox.Show(this, "Save Successful.", "Oops! File Monitor", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -164,7 +164,7 @@ namespace OFMapp
             string orgExt = string.Empty;
             string orgFileName = string.Empty;
             string recallFilePath = string.Empty;
-            string bkupDir = _bkupPath;
+            string bkupPath = _bkupPath;
             bool gzip = false;
 
             string yna = MetroFramework.MetroMessageBox.Show(this, "Are you sure you wish to recall this file?", "Oops! File Manager", MessageBoxButtons.OKCancel, MessageBoxIcon.Question).ToString();
@@ -188,7 +188,7 @@ namespace OFMapp
                 bkupName = tblFileBackupTableAdapter.GetDataByFileIDnBkupID(fileID, bkupID).Rows[0]["BkupName"].ToString();
                 // When decompressFile reports true, the copy is read from the name without ".gz"
                 // from here on, and the backup is packed again once the copy is made or fails.
-                if (decompressFile(new FileInfo(bkupDir + bkupName)))
+                if (decompressFile(new FileInfo(bkupPath + bkupName)))
                 {
                     gzip = true;
                     string newBkupName = bkupName.Replace(".gz", "");
@@ -200,7 +200,7 @@ namespace OFMapp
             catch (Exception ex)
             {
                 logit(bkupID, fileID, ex.Message.ToString(), "", "", "trying to get orgFilePath,orgFileName and bkupName");
-                if (gzip) { compressFile(new FileInfo(bkupDir + bkupName)); }
+                if (gzip) { compressFile(new FileInfo(bkupPath + bkupName)); }
                 MetroFramework.MetroMessageBox.Show(this, "Could not retrive info from database!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -234,12 +234,12 @@ namespace OFMapp
 
                 try
                 {
-                    System.IO.File.Copy(bkupDir + bkupName, recallFilePath);
+                    System.IO.File.Copy(bkupPath + bkupName, recallFilePath);
                 }
                 catch (System.IO.DirectoryNotFoundException) // dir no longer exisits?
                 {
                     System.IO.Directory.CreateDirectory(orgDir);
-                    System.IO.File.Copy(bkupDir + bkupName, recallFilePath);
+                    System.IO.File.Copy(bkupPath + bkupName, recallFilePath);
                 }
                 logit(bkupID, fileID, "", "recall successfull", "", "");
                 MetroFramework.MetroMessageBox.Show(this, "File was recalled successfully!", "Success!", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -253,7 +253,7 @@ namespace OFMapp
             }
             finally
             {
-                if (gzip && File.Exists(bkupDir + bkupName)) { compressFile(new FileInfo(bkupDir + bkupName)); }
+                if (gzip && File.Exists(bkupPath + bkupName)) { compressFile(new FileInfo(bkupPath + bkupName)); }
             }
 
         }
@@ -263,7 +263,7 @@ namespace OFMapp
             int bkupID = 0;
             int fileID = _recallFileID;
             string bkupName = string.Empty;
-            string bkupDir = _bkupPath;
+            string bkupPath = _bkupPath;
             string bna = recalllistBox.Text.ToString();
             string yna = MetroFramework.MetroMessageBox.Show(this, "Are you sure you wish to delete '" + bna + "'?", "Oops! File Manager", MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString();
             if (yna == "No") return;
@@ -285,7 +285,7 @@ namespace OFMapp
                 // The database row is removed before the file. If the row delete throws, the
                 // backup file is left in place.
                 tblFileBackupTableAdapter.DeleteQuerybyBakupID(bkupID);
-                System.IO.File.Delete(bkupDir + bkupName);
+                System.IO.File.Delete(bkupPath + bkupName);
                 // query the file table to see if the DataView is populated?
                 tblFileBackupTableAdapter.FillByFileID(ofMdbDataSet_homeForm.tblFileBackup, fileID);
                 MetroFramework.MetroMessageBox.Show(this, "Backup deleted", "Success!", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -331,7 +331,7 @@ namespace OFMapp
 
         private void monFileDeleteFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string bkupDir = _bkupPath;
+            string bkupPath = _bkupPath;
             string yna = MetroFramework.MetroMessageBox.Show(this, "This will stop the monitoring of the file(s) and delete all backups.", "Warning!", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning).ToString();
             if (yna == "Cancel") return;
 
@@ -350,11 +350,11 @@ namespace OFMapp
                     {
                         // A backup file that cannot be deleted is logged and skipped, and the loop
                         // moves on to the remaining backups.
-                        if (System.IO.File.Exists(bkupDir + r["BkupName"].ToString()))
+                        if (System.IO.File.Exists(bkupPath + r["BkupName"].ToString()))
                         {
                             try
                             {
-                                System.IO.File.Delete(bkupDir + r["BkupName"].ToString());
+                                System.IO.File.Delete(bkupPath + r["BkupName"].ToString());
                             }
                             catch (Exception ex)
                             {
@@ -477,10 +477,10 @@ namespace OFMapp
             string yna = MetroFramework.MetroMessageBox.Show(this, "This will remove the Scheduled Task.", "Warning...", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning).ToString();
             if (yna == "Cancel") return;
 
-            TaskService tws = new TaskService();
+            TaskService ts = new TaskService();
             try
             {
-                tws.RootFolder.DeleteTask("OFMtask" + Environment.UserName, true);
+                ts.RootFolder.DeleteTask("OFMtask" + Environment.UserName, true);
                 MetroFramework.MetroMessageBox.Show(this, "Scheduled task removed", "Success!", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -489,8 +489,8 @@ namespace OFMapp
                 {
                     // test if task exists: GetTask gives null when there is none, and a task that
                     // is still there could not be deleted.
-                    var tasks = tws.GetTask("OFMtask" + Environment.UserName);
-                    if (tasks == null) throw new Exception("No task found");
+                    var task = ts.GetTask("OFMtask" + Environment.UserName);
+                    if (task == null) throw new Exception("No task found");
                     logit(0, 0, ex.Message.ToString(), "", "", "remove schedule failed");
                     MetroFramework.MetroMessageBox.Show(this, "Could not delete the scheduled task!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -499,7 +499,7 @@ namespace OFMapp
                     MetroFramework.MetroMessageBox.Show(this, "No schedualed task to monitor files.", "No Task Found", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
-            tws.Dispose();
+            ts.Dispose();
 
 
         }
@@ -516,12 +516,12 @@ namespace OFMapp
                     // Setting the Multiple Instance Policy
                     td.Settings.MultipleInstances = TaskInstancesPolicy.IgnoreNew;
                     // Add a trigger that will fire every say, how many, minutes
-                    TimeTrigger dt = new TimeTrigger();
+                    TimeTrigger trigger = new TimeTrigger();
                     // The repeat interval is in minutes, taken from the numeric up-down, so 15
                     // means a run every 15 minutes.
                     double mins = Convert.ToDouble(schNumericUpDown.Value);
-                    dt.Repetition.Interval = TimeSpan.FromMinutes(mins);
-                    td.Triggers.Add(dt);
+                    trigger.Repetition.Interval = TimeSpan.FromMinutes(mins);
+                    td.Triggers.Add(trigger);
                     // The second ExecAction argument is the argument string passed to the monitor,
                     // which here is the task log path.
                     td.Actions.Add(new ExecAction(_workDir + @"\OFMmonitor.exe", _workDir + @"OFMmonitor_task.log", null));
@@ -581,7 +581,7 @@ namespace OFMapp
                 try { foreach (string fs in Directory.GetFiles(cFolderPath)) { f = fs; try { if (canCopy(f)) { foldmonListBox.Items.Add(f, true); } } catch (Exception ex) { MetroFramework.MetroMessageBox.Show(this, ex.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); } } }
                 catch { return; } // no access at all to selected folder?
                 DirectoryInfo dInfo = new DirectoryInfo(cFolderPath);
-                System.Array subFolders;
+                DirectoryInfo[] subFolders;
                 try { subFolders = dInfo.GetDirectories("*", SearchOption.AllDirectories); }
                 catch { MetroFramework.MetroMessageBox.Show(this, "Only the first level of files within sub folders will be captured." + Environment.NewLine + 
                 "Consecutive levels will be capture on the next Scheduled Task", "Access Error", MessageBoxButtons.OK, MessageBoxIcon.Warning); 

@@ -30,7 +30,7 @@ namespace OFMapp
             string fileCRC = string.Empty;
             string fileName = string.Empty;
             int fileId = 0;
-            string bkupName = string.Empty;
+            string baseName = string.Empty;
             string bkupWorkingDir;
             DateTime compareDT;
             int bkupID = 0;
@@ -39,7 +39,7 @@ namespace OFMapp
             int foldID = 0;
             string filePath=string.Empty;
             Cursor.Current = Cursors.WaitCursor;
-            bool balloon = true;
+            bool logEachFile = true;
             if (foldmonListBox.CheckedItems.Count == 0)
             {
             }
@@ -114,7 +114,7 @@ namespace OFMapp
                 int counter = 0;
                 // Above 100 checked files, the per-file success log entry at the end of the loop
                 // is skipped. The balloon tips are still shown.
-                if(foldmonListBox.CheckedItems.Count > 100)balloon = false;
+                if(foldmonListBox.CheckedItems.Count > 100)logEachFile = false;
 
                 try
                 {
@@ -158,14 +158,14 @@ namespace OFMapp
                             
                             // Strips the extension, e.g. "report.docx" gives "report". A name with
                             // no extension is kept whole.
-                            bkupName = fi.Name.Substring(0, (fi.Name.Length - fi.Extension.Length));
+                            baseName = fi.Name.Substring(0, (fi.Name.Length - fi.Extension.Length));
                             // Per file the order is: file row, then copy, then backup row. A
                             // failure at any step logs the error, adds the name to the failed list
                             // and moves on without undoing the earlier steps.
                             fileId = getNextFileID();
                             try
                             {
-                                tblMonitoredFilesTableAdapter.Insert(fileId, fileName, item, bkupName);
+                                tblMonitoredFilesTableAdapter.Insert(fileId, fileName, item, baseName);
                             }
                             catch (Exception ex)
                             {
@@ -190,7 +190,7 @@ namespace OFMapp
                                 addfailedFiles = addfailedFiles + fileName + Environment.NewLine;
                                 continue;
                             }
-                            //also set up variables for tblFileBackup Insert - backup   bkupName = backup without any name changes!! and bkupfile name - the actual created backup file name in dbase
+                            //also set up variables for tblFileBackup Insert - backup   baseName = backup without any name changes!! and bkupfile name - the actual created backup file name in dbase
                             compareDT = _fileLastModDT;
                             bkupWorkingDir = _workDir;
                             try
@@ -203,7 +203,7 @@ namespace OFMapp
                                 addfailedFiles = addfailedFiles + fileName + Environment.NewLine;
                                 continue;
                             }
-                            if (balloon)
+                            if (logEachFile)
                             {
                                 logit(bkupID, fileId, string.Empty, "new folder file monitored", string.Empty, item);
                             }

@@ -687,9 +687,9 @@ namespace OFMapp
                             Program.ShownError = ""; //just to be sure
                             // The error report form runs on its own thread, so it does not block
                             // this form.
-                            Thread IhateErrors = new Thread(Program.RepErrorFormStart);
-                            IhateErrors.SetApartmentState(ApartmentState.STA);
-                            IhateErrors.Start();
+                            Thread reportThread = new Thread(Program.RepErrorFormStart);
+                            reportThread.SetApartmentState(ApartmentState.STA);
+                            reportThread.Start();
                             break;
 
                         default:
@@ -708,10 +708,10 @@ namespace OFMapp
 
         private void clearLogbutton_Click(object sender, EventArgs e)
         {
-            string foldMonRemoveConfirm = MetroMessageBox.Show(this, "This will remove all Log entries.", "Warning!", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation).ToString();
+            string clearLogConfirm = MetroMessageBox.Show(this, "This will remove all Log entries.", "Warning!", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation).ToString();
             // The dialog result is compared as a string, so "Cancel" exits before anything is
             // deleted.
-            if (foldMonRemoveConfirm == "Cancel") { return; }
+            if (clearLogConfirm == "Cancel") { return; }
 
             try
             {

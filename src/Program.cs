@@ -54,11 +54,11 @@ namespace OFMapp
                     // The full ToString text, including the stack trace, is passed through the
                     // static field because the thread start method takes no argument.
                     ShownError = ex.ToString();
-                    System.Threading.Thread t1 = new System.Threading.Thread(RepErrorFormStart);
-                    t1.SetApartmentState(System.Threading.ApartmentState.STA);
+                    System.Threading.Thread reportThread = new System.Threading.Thread(RepErrorFormStart);
+                    reportThread.SetApartmentState(System.Threading.ApartmentState.STA);
                     // The report form runs on its own thread with its own message loop, apart from
                     // the thread that raised the error.
-                    t1.Start();
+                    reportThread.Start();
                 }
             }
             catch (Exception exc)
