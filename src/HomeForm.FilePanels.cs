@@ -58,7 +58,7 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                logit(0, insertedFileID, ex.Message.ToString(), "", "", "insert on tblMonitoredFiles");
+                logit(0, insertedFileID, ex.Message, "", "", "insert on tblMonitoredFiles");
                 MetroFramework.MetroMessageBox.Show(this, "Could not store file info!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); return;
             }
             // backup file
@@ -84,7 +84,7 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                logit(0, insertedFileID, ex.Message.ToString(), "", "", "File.Copy");
+                logit(0, insertedFileID, ex.Message, "", "", "File.Copy");
                 // A file with no backup is not left monitored.
                 tblMonitoredFilesTableAdapter.DeleteQuery(insertedFileID);
                 MetroFramework.MetroMessageBox.Show(this, "Could not store file info!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); return;
@@ -96,7 +96,7 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                logit(originalBkupID, insertedFileID, ex.Message.ToString(), "", "", "insert on tblFileBackup");
+                logit(originalBkupID, insertedFileID, ex.Message, "", "", "insert on tblFileBackup");
                 MetroFramework.MetroMessageBox.Show(this, "Could not store backup file!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); return;
             }
             Cursor.Current = Cursors.Default;
@@ -146,7 +146,7 @@ namespace OFMapp
                 fileID = Convert.ToInt32(recallcomboBox.SelectedValue.ToString());
                 tblFileBackupTableAdapter.FillByFileID(ofMdbDataSet_homeForm.tblFileBackup, fileID);
                 _recallFileID = fileID;
-                recallFileLabel.Text = recallcomboBox.Text.ToString();
+                recallFileLabel.Text = recallcomboBox.Text;
             }
             catch (Exception)
             {
@@ -191,15 +191,14 @@ namespace OFMapp
                 if (decompressFile(new FileInfo(bkupPath + bkupName)))
                 {
                     gzip = true;
-                    string newBkupName = bkupName.Replace(".gz", "");
-                    bkupName = newBkupName;
+                    bkupName = bkupName.Replace(".gz", "");
                 }
                 fullOrgFilePath = tblMonitoredFilesTableAdapter.GetDataByFileID(fileID).Rows[0]["FilePath"].ToString();
                 orgFileName = tblMonitoredFilesTableAdapter.GetDataByFileID(fileID).Rows[0]["FileName"].ToString();
             }
             catch (Exception ex)
             {
-                logit(bkupID, fileID, ex.Message.ToString(), "", "", "trying to get orgFilePath,orgFileName and bkupName");
+                logit(bkupID, fileID, ex.Message, "", "", "trying to get orgFilePath,orgFileName and bkupName");
                 if (gzip) { compressFile(new FileInfo(bkupPath + bkupName)); }
                 MetroFramework.MetroMessageBox.Show(this, "Could not retrive info from database!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -248,7 +247,7 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                logit(bkupID, fileID, ex.Message.ToString(), "", "", "trying to recall from bkup directory");
+                logit(bkupID, fileID, ex.Message, "", "", "trying to recall from bkup directory");
                 MetroFramework.MetroMessageBox.Show(this, "Could not recall the file!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
@@ -264,7 +263,7 @@ namespace OFMapp
             int fileID = _recallFileID;
             string bkupName = string.Empty;
             string bkupPath = _bkupPath;
-            string bna = recalllistBox.Text.ToString();
+            string bna = recalllistBox.Text;
             string yna = MetroFramework.MetroMessageBox.Show(this, "Are you sure you wish to delete '" + bna + "'?", "Oops! File Manager", MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString();
             if (yna == "No") return;
 
@@ -293,7 +292,7 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                logit(bkupID, fileID, ex.Message.ToString(), "", "", "trying to delete indv backup entry - DeleteQuerybyBakupID or File.Delete");
+                logit(bkupID, fileID, ex.Message, "", "", "trying to delete indv backup entry - DeleteQuerybyBakupID or File.Delete");
                 MetroFramework.MetroMessageBox.Show(this, "Could not delete the backup!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -321,7 +320,7 @@ namespace OFMapp
             catch (Exception ex)
             {
                 MetroFramework.MetroMessageBox.Show(this, "Could not load backup info" + Environment.NewLine + "Check logs for more information.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                logit(0, 0, ex.Message.ToString(), "", "", "view backups for selected file FillbyFileID");
+                logit(0, 0, ex.Message, "", "", "view backups for selected file FillbyFileID");
                 return;
             }
             // This flag marks that the restore panel was opened from the view files panel.
@@ -358,7 +357,7 @@ namespace OFMapp
                             }
                             catch (Exception ex)
                             {
-                                logit(Convert.ToInt32(r["BackupID"].ToString()), fileID, ex.Message.ToString(), "", "", "could not delete bkup file - monFileDeleteFileToolStripMenuItem_Click");
+                                logit(Convert.ToInt32(r["BackupID"].ToString()), fileID, ex.Message, "", "", "could not delete bkup file - monFileDeleteFileToolStripMenuItem_Click");
                             }
                         }
                     }
@@ -373,7 +372,7 @@ namespace OFMapp
                 {
                     // A failure for one selected row is reported, and the other selected rows are
                     // still processed.
-                    logit(0, 0, ex.Message.ToString(), "", "", "attempt to remove monitored file failed - monFileDeleteFileToolStripMenuItem_Click");
+                    logit(0, 0, ex.Message, "", "", "attempt to remove monitored file failed - monFileDeleteFileToolStripMenuItem_Click");
                     MetroFramework.MetroMessageBox.Show(this, "'" + fileName + "' could not be removed!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK,            MessageBoxIcon.Error);
                 }
             }
@@ -400,7 +399,7 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                logit(0, 0, ex.Message.ToString(), "", "", "could not get values from datatable - viewInFolderToolStripMenuItem_Click");
+                logit(0, 0, ex.Message, "", "", "could not get values from datatable - viewInFolderToolStripMenuItem_Click");
                 MetroFramework.MetroMessageBox.Show(this, "Could not open the folder. An error occurred." + Environment.NewLine + "Check the log for more details", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); return;
             }
             // The folder is the stored path with the file name's length trimmed off its end.
@@ -430,7 +429,7 @@ namespace OFMapp
             catch (Exception ex)
             {
                 MetroFramework.MetroMessageBox.Show(this, "Search failed." + Environment.NewLine + "Check logs for more information.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                logit(0, 0, ex.Message.ToString(), "", "", "monitored files search");
+                logit(0, 0, ex.Message, "", "", "monitored files search");
             }
 
         }
@@ -451,7 +450,7 @@ namespace OFMapp
 
         private void fileSearchbutton_Click(object sender, EventArgs e)
         {
-            string sString = fileSearchtextBox.Text.Trim().ToString();
+            string sString = fileSearchtextBox.Text.Trim();
             // The text is wrapped in % wildcards so the search matches it anywhere in the value,
             // for example "%rep%".
             sString = "%" + sString + "%";
@@ -465,7 +464,7 @@ namespace OFMapp
             catch (Exception ex)
             {
                 MetroFramework.MetroMessageBox.Show(this, "Search failed." + Environment.NewLine + "Check logs for more information.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                logit(0, 0, ex.Message.ToString(), "", "", "monitored files search");
+                logit(0, 0, ex.Message, "", "", "monitored files search");
             }
             fileSearchpanel.Hide();
         }
@@ -491,7 +490,7 @@ namespace OFMapp
                     // is still there could not be deleted.
                     var task = ts.GetTask("OFMtask" + Environment.UserName);
                     if (task == null) throw new Exception("No task found");
-                    logit(0, 0, ex.Message.ToString(), "", "", "remove schedule failed");
+                    logit(0, 0, ex.Message, "", "", "remove schedule failed");
                     MetroFramework.MetroMessageBox.Show(this, "Could not delete the scheduled task!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 catch
@@ -533,7 +532,7 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                logit(0, 0, ex.Message.ToString(), "", "", "create schedule failed");
+                logit(0, 0, ex.Message, "", "", "create schedule failed");
                 MetroFramework.MetroMessageBox.Show(this, "Could not create the scheduled task.", "Error" + Environment.NewLine + "Check the log for more details", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -556,7 +555,7 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                MetroFramework.MetroMessageBox.Show(this, ex.Message.ToString() + Environment.NewLine + "A Scheduled Task may have not been created.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MetroFramework.MetroMessageBox.Show(this, ex.Message + Environment.NewLine + "A Scheduled Task may have not been created.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -569,16 +568,15 @@ namespace OFMapp
             // If the dialog is cancelled, SelectedPath is empty and the GetFiles calls below
             // throw.
             fdir.ShowDialog();
-            cFolderPath = fdir.SelectedPath.ToString();
+            cFolderPath = fdir.SelectedPath;
             foldMontextBox.Text = cFolderPath;
             _filePath = cFolderPath;
             foldmonListBox.Items.Clear();
-            string f;
             if (foldMonRecCheckBox.Checked)
             {
                 // Files in the top folder are listed first. If the top folder cannot be read at
                 // all, the method returns early and the list stays empty.
-                try { foreach (string fs in Directory.GetFiles(cFolderPath)) { f = fs; try { if (canCopy(f)) { foldmonListBox.Items.Add(f, true); } } catch (Exception ex) { MetroFramework.MetroMessageBox.Show(this, ex.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); } } }
+                try { foreach (string f in Directory.GetFiles(cFolderPath)) { try { if (canCopy(f)) { foldmonListBox.Items.Add(f, true); } } catch (Exception ex) { MetroFramework.MetroMessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); } } }
                 catch { return; } // no access at all to selected folder?
                 DirectoryInfo dInfo = new DirectoryInfo(cFolderPath);
                 DirectoryInfo[] subFolders;
@@ -592,19 +590,19 @@ namespace OFMapp
                 {
                     // A failure on one subfolder is shown, and the remaining subfolders are still
                     // scanned.
-                    try { foreach (string ff in Directory.GetFiles(dir.FullName)) { f = ff; try { if (canCopy(f)) { foldmonListBox.Items.Add(f, true); } } catch (Exception ex) { MetroFramework.MetroMessageBox.Show(this, ex.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); } } }
-                    catch (Exception ex) { MetroFramework.MetroMessageBox.Show(this, ex.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                    try { foreach (string f in Directory.GetFiles(dir.FullName)) { try { if (canCopy(f)) { foldmonListBox.Items.Add(f, true); } } catch (Exception ex) { MetroFramework.MetroMessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); } } }
+                    catch (Exception ex) { MetroFramework.MetroMessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 }
             }
             else // non recursive
             {
                 // An ArgumentException, such as the empty path from a cancelled dialog, is
                 // swallowed without a message.
-                try { foreach (string fs in Directory.GetFiles(cFolderPath)) { f = fs; if (canCopy(f)) { foldmonListBox.Items.Add(f, true); } } }
+                try { foreach (string f in Directory.GetFiles(cFolderPath)) { if (canCopy(f)) { foldmonListBox.Items.Add(f, true); } } }
                  catch (ArgumentException) { } // operation no access to folder? 
                 catch (Exception ex)
                 {
-                    MetroFramework.MetroMessageBox.Show(this, ex.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MetroFramework.MetroMessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             // "N0" adds group separators, so 1234 files show as "1,234" in an English culture.

@@ -31,8 +31,6 @@ namespace OFMapp
             string fileName = string.Empty;
             int fileId = 0;
             string baseName = string.Empty;
-            string bkupWorkingDir;
-            DateTime compareDT;
             int bkupID = 0;
             string addfailedFiles = string.Empty;
             string bkupPath = _bkupPath;
@@ -61,7 +59,7 @@ namespace OFMapp
                 {
                     string res1 = MetroMessageBox.Show(this, "This will monitor many files and many subfolders at once." + Environment.NewLine + "This may slow down the Oops New File Monitor. Are you sure?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning).ToString();
                     // The dialog result is compared by its enum name as text.
-                    if (res1.ToString() == "No") { return; }
+                    if (res1 == "No") { return; }
                 }
                 //insert tblFolderMonitor - If User Requests monitoring of new files added to the folder
                 if (foldMonCheckBox.Checked == true && foldMonRecCheckBox.Checked == true)
@@ -69,7 +67,7 @@ namespace OFMapp
                     try
                     {
                         foldID = getNextFolderID();
-                        filePath = foldMontextBox.Text.ToString();
+                        filePath = foldMontextBox.Text;
                         tblFolderMonitorTableAdapter.Insert(foldID, filePath);
                         logit(bkupID, fileId, string.Empty, "monitoring new files in folder (recursive!)", string.Empty, filePath);
                         // Every subfolder, at any depth, gets its own folder monitor row. As when
@@ -88,7 +86,7 @@ namespace OFMapp
                     }
                     catch (Exception ex)
                     {
-                        logit(0, 0, ex.Message.ToString(), string.Empty, string.Empty, "enable monitor new files in folder - tblFolderMonitorTableAdapter.Insert()");
+                        logit(0, 0, ex.Message, string.Empty, string.Empty, "enable monitor new files in folder - tblFolderMonitorTableAdapter.Insert()");
                         MetroMessageBox.Show(this, "One or more serious errors occured. Could not monitor this folder!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                         return;
                     }
@@ -98,13 +96,13 @@ namespace OFMapp
                     try
                     {
                         foldID = getNextFolderID();
-                        filePath = foldMontextBox.Text.ToString();
+                        filePath = foldMontextBox.Text;
                         tblFolderMonitorTableAdapter.Insert(foldID, filePath);
                         logit(bkupID, fileId, string.Empty, "monitoring new files in folder", string.Empty, filePath);
                     }
                     catch (Exception ex)
                     {
-                        logit(0, 0, ex.Message.ToString(), string.Empty, string.Empty, "enable monitor new files in folder - tblFolderMonitorTableAdapter.Insert()");
+                        logit(0, 0, ex.Message, string.Empty, string.Empty, "enable monitor new files in folder - tblFolderMonitorTableAdapter.Insert()");
                         MetroMessageBox.Show(this, "One or more serious errors occured. Could not monitor this folder!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                         return;
                     }
@@ -124,15 +122,13 @@ namespace OFMapp
                         counter++;
                        
                         FileInfo fi = new FileInfo(item);
-                        compareDT = new DateTime();
-                        fi = new FileInfo(item);
                         fileName = fi.Name;
                         //notification stuff
                         Cursor.Current = Cursors.WaitCursor;
                         
                         // A tip is shown when each file starts and again when it finishes, both
                         // counting against the checked total.
-                        oFmNotifyIcon.ShowBalloonTip(2000, "Backing up file " + counter + " of " + foldmonListBox.CheckedItems.Count, fileName.ToString(), ToolTipIcon.Info); 
+                        oFmNotifyIcon.ShowBalloonTip(2000, "Backing up file " + counter + " of " + foldmonListBox.CheckedItems.Count, fileName, ToolTipIcon.Info); 
                             //proceed
                             try
                             {
@@ -148,12 +144,12 @@ namespace OFMapp
                             }
                             catch (Exception ex)
                             {
-                                logit(0, 0, ex.Message.ToString(), string.Empty, string.Empty, "add folder - either File.OpenRead() or MD5.Create()");
+                                logit(0, 0, ex.Message, string.Empty, string.Empty, "add folder - either File.OpenRead() or MD5.Create()");
                                 addfailedFiles = addfailedFiles + fileName + Environment.NewLine;
                                 continue;
                             }
                             //Setup Vars for tblFileBackup
-                            _fileCRC = fileCRC.ToString();
+                            _fileCRC = fileCRC;
                             _fileLastModDT = fi.LastWriteTime;
                             
                             // Strips the extension, e.g. "report.docx" gives "report". A name with
@@ -169,7 +165,7 @@ namespace OFMapp
                             }
                             catch (Exception ex)
                             {
-                                logit(0, fileId, ex.Message.ToString(), string.Empty, string.Empty, "insert on tblMonitoredFiles");
+                                logit(0, fileId, ex.Message, string.Empty, string.Empty, "insert on tblMonitoredFiles");
                                 addfailedFiles = addfailedFiles + fileName + Environment.NewLine;
                                 continue;
                             }
@@ -186,20 +182,18 @@ namespace OFMapp
                             }
                             catch (Exception ex)
                             {
-                                logit(0, 0, ex.Message.ToString(), string.Empty, string.Empty, "add folder - File.Copy");
+                                logit(0, 0, ex.Message, string.Empty, string.Empty, "add folder - File.Copy");
                                 addfailedFiles = addfailedFiles + fileName + Environment.NewLine;
                                 continue;
                             }
                             //also set up variables for tblFileBackup Insert - backup   baseName = backup without any name changes!! and bkupfile name - the actual created backup file name in dbase
-                            compareDT = _fileLastModDT;
-                            bkupWorkingDir = _workDir;
                             try
                             {
-                                tblFileBackupTableAdapter.Insert(fileId, bkupID, bkupnameSetup, _fileCRC, compareDT, bkupWorkingDir);
+                                tblFileBackupTableAdapter.Insert(fileId, bkupID, bkupnameSetup, _fileCRC, _fileLastModDT, _workDir);
                             }
                             catch (Exception ex)
                             {
-                                logit(bkupID, fileId, ex.Message.ToString(), string.Empty, string.Empty, "insert on tblFileBackup");
+                                logit(bkupID, fileId, ex.Message, string.Empty, string.Empty, "insert on tblFileBackup");
                                 addfailedFiles = addfailedFiles + fileName + Environment.NewLine;
                                 continue;
                             }
@@ -207,14 +201,14 @@ namespace OFMapp
                             {
                                 logit(bkupID, fileId, string.Empty, "new folder file monitored", string.Empty, item);
                             }
-                            oFmNotifyIcon.ShowBalloonTip(2000, "Backing up file " + counter + " of " + foldmonListBox.CheckedItems.Count, fileName.ToString() + " ...done.", ToolTipIcon.Info);
+                            oFmNotifyIcon.ShowBalloonTip(2000, "Backing up file " + counter + " of " + foldmonListBox.CheckedItems.Count, fileName + " ...done.", ToolTipIcon.Info);
                     }
                             }
                 catch (Exception ex)
                             {
                                 // After this catch, the remaining files are not processed, and
                                 // no success is reported.
-                                logit(0,0, ex.Message.ToString(), string.Empty, string.Empty, "trying to add foleder");
+                                logit(0,0, ex.Message, string.Empty, string.Empty, "trying to add foleder");
                                 MetroMessageBox.Show(this, "One or more serious errors occured. Could not monitor this folder!" + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 return;
                             }
@@ -265,7 +259,7 @@ namespace OFMapp
             string logLimit = string.Empty;
             string bkupDir = _bkupDir;
             //get updated values
-            defDir = propDefDirTextBox.Text.ToString().Trim();
+            defDir = propDefDirTextBox.Text.Trim();
             workDir = _workDir;
             // A retention entry must be selected, since SelectedItem is read before any try block.
             bkupLife = propKeepBkupTimeComboBox.SelectedItem.ToString();
@@ -281,7 +275,7 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                logit(0, 0, ex.Message.ToString(), string.Empty, string.Empty, "update settings failed");
+                logit(0, 0, ex.Message, string.Empty, string.Empty, "update settings failed");
                 MetroMessageBox.Show(this, "Could not save minor preferences" + Environment.NewLine + "Check log for more details.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
 
@@ -301,7 +295,7 @@ namespace OFMapp
                 }
                 catch (Exception ex)
                 {
-                    logit(0, 0, ex.Message.ToString(), string.Empty, string.Empty, "move backup dir or tblFileBackupTableAdapter.UpdateWorkingDirAll() failed");
+                    logit(0, 0, ex.Message, string.Empty, string.Empty, "move backup dir or tblFileBackupTableAdapter.UpdateWorkingDirAll() failed");
                     MetroMessageBox.Show(this, "Could not move backup directory" + Environment.NewLine + "Check log for more details.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
                 
@@ -318,7 +312,7 @@ namespace OFMapp
         {
             string filePath = string.Empty;
             string res1 = MetroMessageBox.Show(this, "Are you sure you wish to change the backup directory?", "Oops! File Manager", MessageBoxButtons.YesNo, MessageBoxIcon.Warning).ToString();
-            if (res1.ToString() == "No") { return; }
+            if (res1 == "No") { return; }
             try
             {
                 FolderBrowserDialog fd = new FolderBrowserDialog();
@@ -333,7 +327,7 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                logit(0, 0, ex.Message.ToString(), string.Empty, string.Empty, "trying to select a foleder");
+                logit(0, 0, ex.Message, string.Empty, string.Empty, "trying to select a foleder");
                 MetroMessageBox.Show(this, "Could not set folder." + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
@@ -353,7 +347,7 @@ namespace OFMapp
             try
             {
                 id = Convert.ToInt32(disableFoldComboBox.SelectedValue);
-                string folPath = disableFoldComboBox.Text.ToString();
+                string folPath = disableFoldComboBox.Text;
                 if (disableAndDeleteCheckBox.Checked == true)
                 {
                     // The separator and trailing % make this a prefix match on the folder, so files
@@ -373,7 +367,7 @@ namespace OFMapp
                                 try { File.Delete(_bkupPath + fileName); }
                                 catch (Exception ex)
                                 {
-                                    logit(0, 0, ex.Message.ToString(), string.Empty, fileName, "disable folder and delete files");
+                                    logit(0, 0, ex.Message, string.Empty, fileName, "disable folder and delete files");
                                 }
                             }
                         }
@@ -390,7 +384,7 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                logit(0, 0, ex.Message.ToString(), string.Empty, string.Empty, "failed to disable new file monitoring - tblFolderMonitorTableAdapter.DeleteQueryByFolderID()");
+                logit(0, 0, ex.Message, string.Empty, string.Empty, "failed to disable new file monitoring - tblFolderMonitorTableAdapter.DeleteQueryByFolderID()");
                 MetroMessageBox.Show(this, "Could not disable monitoring for this folder." + Environment.NewLine + "Check log for more details.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
@@ -406,7 +400,7 @@ namespace OFMapp
             string failedFiles = string.Empty;
             int recalled = 0;
             DateTime now = DateTime.Now;
-            foreach (DataRow dr in tblMonitoredFilesTableAdapter.GetDataByFilePath(Path.Combine(recallFolderComboBox.Text.ToString(), "%")).Rows)
+            foreach (DataRow dr in tblMonitoredFilesTableAdapter.GetDataByFilePath(Path.Combine(recallFolderComboBox.Text, "%")).Rows)
             {
                 int fileID = Convert.ToInt32(dr["FileID"].ToString());
                 int bkupID = 0;
@@ -432,7 +426,7 @@ namespace OFMapp
                 }
                 catch (Exception ex)
                 {
-                    logit(bkupID, fileID, ex.Message.ToString(), string.Empty, string.Empty, "recall a folder");
+                    logit(bkupID, fileID, ex.Message, string.Empty, string.Empty, "recall a folder");
                     failedFiles = failedFiles + dr["FileName"].ToString() + Environment.NewLine;
                 }
                 finally
@@ -479,7 +473,7 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                 logit(0,0, ex.Message.ToString(),string.Empty, string.Empty, "trying to open a folder");
+                 logit(0,0, ex.Message,string.Empty, string.Empty, "trying to open a folder");
             }
         }
         private int getNextFileID()
@@ -491,7 +485,7 @@ namespace OFMapp
             Random rnd = new Random(((int)(DateTime.Now.Ticks) & 0xFFFF));
             do
             {
-                nextFileId = rnd.Next((int)999999);
+                nextFileId = rnd.Next(999999);
 
             } while (tblMonitoredFilesTableAdapter.GetDataByFileID(nextFileId).Count != 0);
             return nextFileId;
@@ -504,7 +498,7 @@ namespace OFMapp
             Random rnd = new Random(((int)(DateTime.Now.Ticks) & 0xFFFF));
             do
             {
-                nextBkupID = rnd.Next((int)999999);
+                nextBkupID = rnd.Next(999999);
             } while (tblFileBackupTableAdapter.GetDataByBackupID(nextBkupID).Count != 0);
             return nextBkupID;
         }
@@ -516,7 +510,7 @@ namespace OFMapp
             Random rnd = new Random(((int)(DateTime.Now.Ticks) & 0xFFFF));
             do
             {
-                nextID = rnd.Next((int)999999);
+                nextID = rnd.Next(999999);
             } while (tblLogTableAdapter.GetDataByLogId(nextID).Count != 0);
             return nextID;
         }
@@ -527,7 +521,7 @@ namespace OFMapp
             Random rnd = new Random(((int)(DateTime.Now.Ticks) & 0xFFFF));
             do
             {
-                nextFolderId = rnd.Next((int)999999);
+                nextFolderId = rnd.Next(999999);
             } while (tblFolderMonitorTableAdapter.GetDataByFolderId(nextFolderId).Count != 0);
             return nextFolderId;
         }

@@ -156,7 +156,7 @@ namespace OFMapp
             catch (Exception ex)
             {
                 MetroMessageBox.Show(this, "Could not connect to the Database." + Environment.NewLine + "Check logs for more information.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                logit(0, 0, ex.Message.ToString(), "", "", "app load - tblAppSettingsTableAdapter.GetData().Rows.Count");
+                logit(0, 0, ex.Message, "", "", "app load - tblAppSettingsTableAdapter.GetData().Rows.Count");
                 this.Close();
                 return;
             }
@@ -203,7 +203,7 @@ namespace OFMapp
             catch (Exception ex)
             {
                 MetroMessageBox.Show(this, "Could apply settings from database!" + Environment.NewLine + "Check logs for more information.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                logit(0, 0, ex.Message.ToString(), "", "", "app load - could not apply or retrive settings");
+                logit(0, 0, ex.Message, "", "", "app load - could not apply or retrive settings");
                 // The fallback paths are the same as the first-run ones, so later code that builds
                 // paths from _workDir still has a usable value.
                 _bkupDir = "ofmFbkup\\";
@@ -221,7 +221,7 @@ namespace OFMapp
         private void versionInformationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string _appName = "Oops! File Manager" + Environment.NewLine;
-            string _appVer = "Version: " + this.ProductVersion.ToString() + appVersion + Environment.NewLine;
+            string _appVer = "Version: " + this.ProductVersion + appVersion + Environment.NewLine;
             string _appBld = "Build: " + _buildDate + Environment.NewLine;
             string _appCp = "Copyright © Jordan Sample " + DateTime.Now.Year.ToString() + Environment.NewLine;
             _appCp = _appCp + "Copyright © Sample Studio " + DateTime.Now.Year.ToString() + Environment.NewLine;
@@ -603,11 +603,11 @@ namespace OFMapp
                                 long _ofmBkupDirSizeMB = _backupDirLen / 1000000;
                                 long _ofmBkupDirSizeGB = _backupDirLen / 1000000000;
 
-                                backupDirSizeLabel.Text = Convert.ToString(_ofmBkupDirSize.ToString("N0") + " KB");
+                                backupDirSizeLabel.Text = _ofmBkupDirSize.ToString("N0") + " KB";
 
                                 if (_ofmBkupDirSize > 1000)
                                 {
-                                    backupDirSizeLabel.Text = Convert.ToString(_ofmBkupDirSizeMB.ToString("N0") + " MB");
+                                    backupDirSizeLabel.Text = _ofmBkupDirSizeMB.ToString("N0") + " MB";
                                 }
 
                                 // The GB check runs after the MB check and overrides it. For
@@ -615,7 +615,7 @@ namespace OFMapp
                                 // "1 GB".
                                 if (_ofmBkupDirSizeMB > 1000)
                                 {
-                                    backupDirSizeLabel.Text = Convert.ToString(_ofmBkupDirSizeGB.ToString("N0") + " GB");
+                                    backupDirSizeLabel.Text = _ofmBkupDirSizeGB.ToString("N0") + " GB";
                                 }
 
                                 TaskService ts = new TaskService();
@@ -654,7 +654,7 @@ namespace OFMapp
                             }
                             catch (Exception ex)
                             {
-                                logit(0, 0, ex.Message.ToString(), "", "", "stats and info");
+                                logit(0, 0, ex.Message, "", "", "stats and info");
                                 MetroMessageBox.Show(this, "Could not read all stats." + Environment.NewLine + "Check logs for more information.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
 
@@ -723,8 +723,8 @@ namespace OFMapp
             }
             catch (Exception ex)
             {
-                logit(0, 0, ex.Message.ToString(), "", "", "attempt to remove monitored file failed - monFileDeleteFileToolStripMenuItem_Click");
-                MetroMessageBox.Show(this, "Log could not be cleared!" + Environment.NewLine + ex.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                logit(0, 0, ex.Message, "", "", "attempt to remove monitored file failed - monFileDeleteFileToolStripMenuItem_Click");
+                MetroMessageBox.Show(this, "Log could not be cleared!" + Environment.NewLine + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -817,7 +817,7 @@ namespace OFMapp
                 catch (Exception ex)
                 {
                     
-                    logit(0, 0, ex.Message.ToString(), "", "", "either File.OpenRead() or MD5.Create()");
+                    logit(0, 0, ex.Message, "", "", "either File.OpenRead() or MD5.Create()");
 
                     MetroMessageBox.Show(this, "Could not compute the hash!" + Environment.NewLine + "The file might be used by another program." + Environment.NewLine + "Check log for more information.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     // Returning here leaves the hash, size and the _fileCRC and _fileLastModDT
@@ -828,23 +828,23 @@ namespace OFMapp
             //***CALCULATE CHECKSUM END***\\
             //>>>>>>>>>>>>>>>>>>>>>
                         
-            monFileCRClabel.Text = cmd5.ToString();
+            monFileCRClabel.Text = cmd5;
             FileInfo ofmFileInfo = new FileInfo(filepath);
             // The size is in decimal units with integer division. For example, 1,234,567 bytes is
             // 1,234 KB, which is shown as "1 MB".
             long _fileSize = ofmFileInfo.Length / 1000;
             long _fileSizeMb = ofmFileInfo.Length / 1000000;
-            monFileSizelabel.Text = Convert.ToString(_fileSize.ToString("N0") + " KB");
+            monFileSizelabel.Text = _fileSize.ToString("N0") + " KB";
 
             if (_fileSize > 1000)
             {
-                monFileSizelabel.Text = Convert.ToString(_fileSizeMb.ToString("N0") + " MB");
+                monFileSizelabel.Text = _fileSizeMb.ToString("N0") + " MB";
             }
 
             monFileNamelabel.Text = filename;
             monFileLastModlabel.Text = ofmFileInfo.LastWriteTime.ToString();
             // The hash and the last write time are kept for later comparison and saving.
-            _fileCRC = cmd5.ToString();
+            _fileCRC = cmd5;
             _fileLastModDT = ofmFileInfo.LastWriteTime;
 
 

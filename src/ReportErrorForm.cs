@@ -133,7 +133,7 @@ namespace OFMapp
             uint numOfProc = (uint)queryObj["MaxNumberOfProcesses"];
             ulong maxRamSize = (ulong)queryObj["TotalVisibleMemorySize"];
             string OSArch = (string)queryObj["OSArchitecture"];
-            string buildnum = ((string)queryObj["BuildNumber"]).ToString();
+            string buildnum = (string)queryObj["BuildNumber"];
 
             // Only version, folder, OS caption, OS version, RAM and architecture reach the report;
             // numOfProc, buildnum and is64bit are read but not shown.
